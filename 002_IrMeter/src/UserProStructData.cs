@@ -1,0 +1,11 @@
+namespace IrMeter
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class UserProStructData
+    {
+        
+
+    }
+}
