@@ -160,7 +160,7 @@ namespace IrMeter
         public BasicInfoObject getBasicInfo(string path)
         {
             BasicInfoObject _bObject = new BasicInfoObject();
-            filename = path.Substring(path.LastIndexOf("\\") + 1);
+            filename = Path.GetFileName(path);
             _bObject.FileName = filename;
             FileInfo fileinfo = new FileInfo(path);
             _bObject.lastModified = fileinfo.LastWriteTime;
@@ -239,7 +239,7 @@ namespace IrMeter
         /// </summary>
         public void setbytes(string path)
         {
-            filename = path.Substring(path.LastIndexOf("\\") + 1);
+            filename = Path.GetFileName(path);
             FileStream _FileStream = new FileStream(path, FileMode.Open, FileAccess.Read,FileShare.Read);
             imagebytes = new byte[_FileStream.Length];
             _FileStream.Read(imagebytes, 0, imagebytes.Length);

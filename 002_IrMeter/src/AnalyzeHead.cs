@@ -267,8 +267,7 @@ namespace IrMeter
         public BasicInfoObject getBasicInfo(string path)
         {
             BasicInfoObject info = new BasicInfoObject();
-            int x = path.LastIndexOf("\\");
-            filename = path.Substring(x + 1);
+            filename = Path.GetFileName(path);
             info.FileName = filename;
             FileInfo fi = new FileInfo(path);
             info.lastModified = fi.LastWriteTime;
@@ -344,7 +343,7 @@ namespace IrMeter
         //将当前文件信息转换到headobj中
         public void setbytes(ref uint fileHandle, string path, ref int userFlag)
         {
-            filename = path.Substring(path.LastIndexOf("\\") + 1);
+            filename = Path.GetFileName(path);
 
             FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
             imagebytes = new byte[fs.Length];

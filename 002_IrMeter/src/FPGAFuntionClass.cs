@@ -194,7 +194,8 @@ namespace IrMeter
 
 
         //更换修改时间
-        public DateTime ChangeDateTime;
+        private double changeDateTime;
+        public DateTime ChangeDateTime { get { return DateTime.FromOADate(changeDateTime); } set { changeDateTime = value.ToOADate(); } }
         //画点数量
 
         public int dotsSum;
