@@ -27,7 +27,8 @@ namespace VelleRia
             all_point,
             ZoomIn,
             ZoomOut,
-            NULL
+            NULL,
+            normal = select
         }
 
 

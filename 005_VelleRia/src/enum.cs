@@ -7,14 +7,20 @@ namespace VelleRia
     {
         HigherThan,
         BeEqualTo,
-        LowerThan
+        LowerThan,
+        LowerThanEqual = HigherThan
     }
 
     public enum PageStype
     {
         EditorPage,
         CurvePage,
-        ReportPage
+        ReportPage,
+        DefaultPage,
+        Hand = EditorPage,
+        ImagePage = EditorPage,
+        处理模式 = EditorPage,
+        CollectPage = EditorPage
     }
 
     /// <summary>
@@ -23,7 +29,9 @@ namespace VelleRia
     public enum ConvertTime
     {
         Initial,
-        Runtime
+        Runtime,
+        WithTime = Initial,
+        VideoOpen = Initial
     }
     public enum ConvertControl
     {
@@ -58,6 +66,8 @@ namespace VelleRia
         All,
         Other,
         None,
+        Default,
+        Null = Point,
     }
     public enum AdjustContextMenuItem
     {
