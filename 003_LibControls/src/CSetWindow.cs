@@ -655,7 +655,8 @@ namespace LibControls
             resources.GetString("cColorComboBox_lang.Items4"),
             resources.GetString("cColorComboBox_lang.Items5"),
             resources.GetString("cColorComboBox_lang.Items6"),
-            resources.GetString("cColorComboBox_lang.Items7")});
+            resources.GetString("cColorComboBox_lang.Items7"),
+            resources.GetString("cColorComboBox_lang.Items8")});
 			this.cColorComboBox_lang.MyImageList = null;
 			this.cColorComboBox_lang.Name = "cColorComboBox_lang";
 			this.cColorComboBox_lang.StyleColor = LibControls.ColorStyle.WhiteBlackGreen;
