@@ -9,10 +9,8 @@ using System.Xml.Serialization;
 
 
 
-using NLanguage1;
 using LibControls;
 using IrMeter;
-using Utils;
 namespace VelleRia
 {
     public partial class IRControl1 : System.Windows.Forms.UserControl

@@ -3,19 +3,12 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using IrMeter;
-using VelleRia.TempDifference; 
-using CalibrationResult;
-using VelleRia.TempLicence;
 using System.Globalization;//多语言
 using System.Threading;
 using ColorPicker;
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using Family.DataChangeDictionary;
-using EnumCollection;
-using IrAnalysis.Formula;
 using System.Drawing.Printing;
-using VelleRia.FilterTemp;
 using System.Security.Cryptography;
 using static VelleRia.IRControl1;
 

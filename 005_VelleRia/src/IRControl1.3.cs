@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ColorPicker;
-using ColorPicker.Dialogs;
 using CSharpWin;
 using IrMeter;
-using NewLang;
 using ZedGraph;
 namespace VelleRia
 {      
@@ -430,10 +428,11 @@ namespace VelleRia
                 SaveParameterPanel(_temperature, _length);
                 if (IrAnalyze != null)
                 {
-                    // In manual mode only the image refreshes; the bar limits and band bounds keep
-                    // the user's settings.
+                    // In manual mode the parameters apply and the image refreshes; the bar limits
+                    // and band bounds keep the user's settings.
                     if (HandCheckBoxAdjust.Checked == true)
                     {
+                        IrAnalyze.IRParaSetup = SetIRParaSetup;
                         this.irImageBox1.IrAnalyze = this.IrAnalyze;
                         this.irImageBox1.UpdateData();
                         this.updataImage();              

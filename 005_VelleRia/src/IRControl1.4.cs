@@ -2,20 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using View;
 using ZedGraph;
-using View.Message;
-using View.MessageBox;
 using System.IO;
 using CSharpWin;
 using ColorPicker;
-using ColorPicker.ColorPickerComplements;
-using ColorPicker.CPComponents;
 using LibControls;
 using VelleRia.Properties;
-using curvetoolControl;
+using static VelleRia.curvetoolControl;
 using IrMeter;
-using analysisHint;
 using ButtonUser;
 
 namespace VelleRia
@@ -515,10 +509,9 @@ namespace VelleRia
                     barGraphControl.DoPrintPreview();
                     break;
                 case "toolStripMenuItem3":
-                    // This zooms the bar graph's pane through the line graph control.
-                    LineGraphControl.ZoomOut(barGraphControl.GraphPane);
+                    barGraphControl.ZoomOut(barGraphControl.GraphPane);
                     break;
-                case "toolStripMenuItem_4t":
+                case "toolStripMenuItem4":
                     barGraphControl.ZoomOutAll(barGraphControl.GraphPane);
                     break;
                 case "toolStripMenuItem5":
@@ -527,6 +520,16 @@ namespace VelleRia
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// Tooltip of a graph point: a profile point's temperature in the current unit, or a
+        /// bar's pixel count.
+        /// </summary>
+        private string LineGraphControl_PointValueEvent(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+        {
+            PointPair pt = curve[iPt];
+            return curve is BarItem ? pt.Y.ToString("F0") : pt.Y.ToString("F1") + _temperatureUnit;
         }
 
         #endregion
@@ -734,8 +737,8 @@ namespace VelleRia
 
             try
             {
-                // Point rows keep emissivity and the other values one column earlier than line and
-                // rectangle rows, for example column 2 instead of 3. The unit suffixes °, C, F, K,
+                // Point rows keep emissivity and the other values two columns earlier than line and
+                // rectangle rows (column 2 instead of 4). The unit suffixes °, C, F, K,
                 // % and m/ft are trimmed before parsing.
                 if (irImageBox1.ToolMode == curvetoolControl.CurveToolButtonStype.point || irImageBox1.ButtonState == analysisToolButtons.Point)
                 {
@@ -752,20 +755,20 @@ namespace VelleRia
                 if (irImageBox1.ToolMode == curvetoolControl.CurveToolButtonStype.line || irImageBox1.ButtonState == analysisToolButtons.Line)
                 {
                     buttonUser4.Text = printableListView1.SelectedItems[0].Text;
-                    numericUpDownEx5.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[3].Text);
-                    numericUpDownEx4.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[5].Text.TrimEnd("°F K C".ToCharArray()));
-                    numericUpDownEx3.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[4].Text.TrimEnd("°F K C".ToCharArray()));
-                    numericUpDownEx1.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[6].Text.TrimEnd("%".ToCharArray()));
-                    numericUpDownEx2.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[7].Text.TrimEnd("m ft".ToCharArray()));
+                    numericUpDownEx5.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[4].Text);
+                    numericUpDownEx4.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[6].Text.TrimEnd("°F K C".ToCharArray()));
+                    numericUpDownEx3.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[5].Text.TrimEnd("°F K C".ToCharArray()));
+                    numericUpDownEx1.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[7].Text.TrimEnd("%".ToCharArray()));
+                    numericUpDownEx2.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[8].Text.TrimEnd("m ft".ToCharArray()));
                 }
                 if (irImageBox1.ToolMode == curvetoolControl.CurveToolButtonStype.rectangle || irImageBox1.ButtonState == analysisToolButtons.Rectangle)
                 {
                     buttonUser4.Text = printableListView1.SelectedItems[0].Text;
-                    numericUpDownEx5.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[3].Text);
-                    numericUpDownEx4.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[5].Text.TrimEnd("°F K C".ToCharArray()));
-                    numericUpDownEx3.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[4].Text.TrimEnd("°F K C".ToCharArray()));
-                    numericUpDownEx1.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[6].Text.TrimEnd("%".ToCharArray()));
-                    numericUpDownEx2.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[7].Text.TrimEnd("m ft".ToCharArray()));
+                    numericUpDownEx5.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[4].Text);
+                    numericUpDownEx4.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[6].Text.TrimEnd("°F K C".ToCharArray()));
+                    numericUpDownEx3.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[5].Text.TrimEnd("°F K C".ToCharArray()));
+                    numericUpDownEx1.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[7].Text.TrimEnd("%".ToCharArray()));
+                    numericUpDownEx2.Value = decimal.Parse(printableListView1.SelectedItems[0].SubItems[8].Text.TrimEnd("m ft".ToCharArray()));
                 }
             }
             catch (Exception exc)

@@ -9,22 +9,16 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using ColorMap;
 using CSharpWin;
 using LibControls;
-using NewLangLib;
 using VelleRia.Properties;
 using ZedGraph;
 using IrMeter;
-using WMPLib;
-using TableTools;
 
 namespace VelleRia
 {
 	public partial class IRControl1 : UserControl
 	{
-		protected internal NumericUpDownEx humidNumeric;
-
 		private void buttonUser_cancel_Click(object sender, EventArgs e)
 		{
 			if (printableListView1.SelectedIndices == null || printableListView1.SelectedIndices.Count < 1)
@@ -108,11 +102,7 @@ namespace VelleRia
 						irImageBox1.UpdateParametersOfSingleRectData();
 						irImageBox1.UpdateData();
 					}
-					SetIRParaSetup.Emiss = (float)emissNuneric.Value;
-					SetIRParaSetup.Env = (float)envNuneric.Value;
-					SetIRParaSetup.Reflec = (float)reflecNuneric.Value;
-					SetIRParaSetup.Humid = (float)humidNumeric.Value / 100f;
-					SetIRParaSetup.Dist = (float)distNumeric.Value;
+					SaveParameterPanel(_temperature, _length);
 					if (IrAnalyze != null)
 					{
 						IrAnalyze.IRParaSetup = SetIRParaSetup;
@@ -180,11 +170,7 @@ namespace VelleRia
 					}
 					// The global setup is then reloaded from the global panel controls, so the
 					// edit above only affects the selected mark.
-					SetIRParaSetup.Emiss = (float)emissNuneric.Value;
-					SetIRParaSetup.Env = (float)envNuneric.Value;
-					SetIRParaSetup.Reflec = (float)reflecNuneric.Value;
-					SetIRParaSetup.Humid = (float)humidNumeric.Value / 100f;
-					SetIRParaSetup.Dist = (float)distNumeric.Value;
+					SaveParameterPanel(_temperature, _length);
 					if (IrAnalyze != null)
 					{
 						IrAnalyze.IRParaSetup = SetIRParaSetup;

@@ -2,15 +2,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using IrMeters;
 using Microsoft.Win32;
 using System.ComponentModel;
 using System.Resources;
 using LibControls;
 using ZedGraph;
 using System.Drawing.Printing;
-using AxWMPLib;
-using NewLang;
 
 namespace VelleRia
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using Tools;
 
 using System.Drawing.Drawing2D;
 using ZedGraph;
@@ -11,8 +10,6 @@ using IrMeter;
 using CSharpWin;
 
 using LibControls;
-using IrArithmetic;
-using WMPLib;
 using ColorPalette;
 using ButtonUser;
 
@@ -246,7 +243,7 @@ namespace VelleRia
         ///
         public Image DrawImages; //定义一个图像类型的变量
 
-        private global::PageStype pagestype;
+        private PageStype pagestype;
 
 
         ///

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using NewLangLib;
 using IrMeter;
 using LibControls;
 using System.Linq;

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using ZedGraph;
 using SysPoint = System.Drawing.Point;
 using SysColor = System.Drawing.Color;
-using NewLang;
 using IrMeter;
 
 namespace VelleRia

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IrMeter;
 using ZedGraph;
-using curvetoolControl;
+using static VelleRia.curvetoolControl;
 
 namespace VelleRia
 {
