@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using PublicDLL;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -40,7 +39,7 @@ namespace LibControls
             {
                 g3.DrawImage(ReportList[i].VisualImage, new System.Drawing.Rectangle(274, 0, 230, 173));
             }
-            iTextSharp.text.Image colorIma = iTextSharp.text.Image.GetInstance(colorBarImage, System.Drawing.Imaging.ImageFormat.Png);
+            iTextSharp.text.Image colorIma = iTextSharp.text.Image.GetInstance(PngBytes(colorBarImage));
             pr.Add(colorIma);
             document.Add(pr);
             pr.Clear();
@@ -50,7 +49,7 @@ namespace LibControls
             // Borderless caption row naming the thermal and visual halves of the strip above.
             iTextSharp.text.Table dataTable2 = new iTextSharp.text.Table(2); ;
             dataTable2.BorderWidth = 0;
-            dataTable2.WidthPercentage = 100;
+            dataTable2.Width = 100;
             dataTable2.Padding = 0; //内边距
             dataTable2.Spacing = -20;//行间距
             dataTable2.DefaultCellBorderWidth = 0;
@@ -73,7 +72,7 @@ namespace LibControls
 
                 newImage.DrawImage(imageURL, new System.Drawing.Rectangle(0, 0, 280, 210));
                 imageURL.Dispose();
-                iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(bit, System.Drawing.Imaging.ImageFormat.Png);
+                iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(PngBytes(bit));
                 image.Alignment = iTextSharp.text.Element.ALIGN_CENTER;
                 pr.Add(image);
                 document.Add(pr); pr.Clear();
@@ -103,7 +102,7 @@ namespace LibControls
             int[] widthsInt = { 80, 100, 90, 60 };
 
             dataTable.SetWidths(widthsInt);
-            dataTable.WidthPercentage = 100;
+            dataTable.Width = 100;
             dataTable.AddCell(new iTextSharp.text.Phrase(VelleRia.LangSub.thisLangString("reportPage_2_fileName"), Boldfont));
             dataTable.AddCell(new iTextSharp.text.Phrase(ReportList[i].GetFileName, font));
             dataTable.AddCell(new iTextSharp.text.Phrase("", Boldfont));
@@ -164,7 +163,7 @@ namespace LibControls
             newImage1.DrawImage(ReportList[i].DrawAllRectImages, 0, 0, w, h);
             // GetInstance encodes the bitmap to PNG bytes at this point, which is why bit1 can be
             // disposed right after.
-            iTextSharp.text.Image image1 = iTextSharp.text.Image.GetInstance(bit1, System.Drawing.Imaging.ImageFormat.Png);
+            iTextSharp.text.Image image1 = iTextSharp.text.Image.GetInstance(PngBytes(bit1));
             bit1.Dispose();
             newImage1.Dispose();
             pr.Add(image1);
@@ -186,7 +185,7 @@ namespace LibControls
                 pTable.DefaultHorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
                 int[] cellW = { 50, 130, 100, 130, 130, 100, 100 };
                 pTable.SetWidths(cellW);
-                pTable.WidthPercentage = 100;
+                pTable.Width = 100;
 
                 pTable.AddCell(new iTextSharp.text.Phrase(VelleRia.LangSub.thisLangString("irControl_sn"), font));
                 pTable.AddCell(new iTextSharp.text.Phrase(VelleRia.LangSub.thisLangString("reportPage_3_temp"), font));
@@ -222,7 +221,7 @@ namespace LibControls
                 string linetitle = VelleRia.LangSub.thisLangString("reportPage_irImageCurstAdany");
 
                 iTextSharp.text.Paragraph mc = new iTextSharp.text.Paragraph("", Boldfont);
-                mc.Add(linetitle + "\r");
+                mc.Add(new Chunk(linetitle + "\r", Boldfont));
                 document.Add(mc); mc.Clear();
                 iTextSharp.text.Table pTable = new iTextSharp.text.Table(9, 1);
                 pTable.Cellspacing = 0;
@@ -230,7 +229,7 @@ namespace LibControls
                 pTable.DefaultHorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
                 int[] cellW = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                 pTable.SetWidths(cellW);
-                pTable.WidthPercentage = 100;
+                pTable.Width = 100;
                 pTable.AddCell(new iTextSharp.text.Phrase(VelleRia.LangSub.thisLangString("irControl_sn"), font));
                 pTable.AddCell(new iTextSharp.text.Phrase(VelleRia.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                 pTable.AddCell(new iTextSharp.text.Phrase(VelleRia.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -281,7 +280,7 @@ namespace LibControls
                             CharNum++;
                         }
                     }
-                    iTextSharp.text.Image image11 = iTextSharp.text.Image.GetInstance(bit11, System.Drawing.Imaging.ImageFormat.Png);
+                    iTextSharp.text.Image image11 = iTextSharp.text.Image.GetInstance(PngBytes(bit11));
                     mc.Add(image11);
                     // The pair's table is added before the paragraph holding its chart strip, so
                     // the rows come before the charts.
@@ -294,7 +293,7 @@ namespace LibControls
                     pTable.Cellpadding = 2;
                     pTable.DefaultHorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
                     pTable.SetWidths(cellW);
-                    pTable.WidthPercentage = 100;
+                    pTable.Width = 100;
                     // After this increment j is the index of the pair's second line, so it is
                     // always odd. j % 3 == 2 then holds for 5, 11, 17, and so on, which puts a
                     // page break after every third pair (six lines), but only when more lines
@@ -322,7 +321,7 @@ namespace LibControls
                 document.NewPage();
                 string rectTitle = VelleRia.LangSub.thisLangString("reportPage_irImageRectAdany");
                 iTextSharp.text.Paragraph rtitle = new iTextSharp.text.Paragraph("", Boldfont);
-                rtitle.Add(rectTitle + "\n");
+                rtitle.Add(new Chunk(rectTitle + "\n", Boldfont));
                 document.Add(rtitle); rtitle.Clear();
                 iTextSharp.text.Table rectTable = new iTextSharp.text.Table(9, 1);
                 rectTable.Cellspacing = 0;
@@ -330,7 +329,7 @@ namespace LibControls
                 rectTable.DefaultHorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
                 int[] rcellW = { 40, 70, 90, 85, 90, 115, 115, 90, 90 };
                 rectTable.SetWidths(rcellW);
-                rectTable.WidthPercentage = 100;
+                rectTable.Width = 100;
                 rectTable.AddCell(new iTextSharp.text.Phrase(VelleRia.LangSub.thisLangString("irControl_sn"), font));
                 rectTable.AddCell(new iTextSharp.text.Phrase(VelleRia.LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
                 rectTable.AddCell(new iTextSharp.text.Phrase(VelleRia.LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -375,7 +374,7 @@ namespace LibControls
                             CharNum++;
                         }
                     }
-                    iTextSharp.text.Image image11 = iTextSharp.text.Image.GetInstance(bit11, System.Drawing.Imaging.ImageFormat.Png);
+                    iTextSharp.text.Image image11 = iTextSharp.text.Image.GetInstance(PngBytes(bit11));
                     rtitle.Add(image11);
                     document.Add(rectTable);
                     document.Add(rtitle); rtitle.Clear();
@@ -384,7 +383,7 @@ namespace LibControls
                     rectTable.Cellpadding = 2;
                     rectTable.DefaultHorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
                     rectTable.SetWidths(rcellW);
-                    rectTable.WidthPercentage = 100;
+                    rectTable.Width = 100;
                     j++;
                     // Pagination works as for lines: a break after every six areas when more
                     // follow, with a "\n" paragraph opening the new page. Pairs on the same page

@@ -11,9 +11,7 @@ using System.Drawing.Imaging;
 using System.Threading;
 using System.Globalization;
 using PrintableListView;
-using NewLangLib;
 using ButtonUser;
-using PCISkin;
 using VelleRia;
 
 namespace LibControls
@@ -913,6 +911,111 @@ namespace LibControls
         {
             // Invalidate(true) repaints this control and all its children after the menu closes.
             this.Invalidate(true);
+        }
+
+        /// <summary>
+        /// Unicode font of the PDF/RTF report; it covers Latin, Cyrillic and Chinese texts
+        /// (Debian package fonts-wqy-microhei).
+        /// </summary>
+        private const string ReportFontFile = "/usr/share/fonts/truetype/wqy/wqy-microhei.ttc,0";
+
+        /// <summary>
+        /// The image as PNG bytes, the form in which the PDF library takes images.
+        /// </summary>
+        private static byte[] PngBytes(Image image)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                image.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        private bool PdfFileVersionTwo(string path, bool grouped)
+        {
+            return WriteReport(path, grouped, (document, stream) => iTextSharp.text.pdf.PdfWriter.GetInstance(document, stream));
+        }
+
+        private bool RtfFileVersionTwo(string path, bool grouped)
+        {
+            return WriteReport(path, grouped, (document, stream) => iTextSharp.text.rtf.RtfWriter2.GetInstance(document, stream));
+        }
+
+        /// <summary>
+        /// Writes an A4 report to path: logo, title, company, customer and site, dates, instrument
+        /// and summary from the page's fields, then the images and tables of this file, or of every
+        /// ReportList entry when grouped. An IO error is shown and gives false.
+        /// </summary>
+        private bool WriteReport(string path, bool grouped, Action<iTextSharp.text.Document, Stream> attachWriter)
+        {
+            try
+            {
+                using (FileStream stream = new FileStream(path, FileMode.Create))
+                {
+                    iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 36, 36, 36, 36);
+                    attachWriter(document, stream);
+                    document.Open();
+                    iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(ReportFontFile, iTextSharp.text.pdf.BaseFont.IDENTITY_H, iTextSharp.text.pdf.BaseFont.EMBEDDED);
+                    iTextSharp.text.Font font = new iTextSharp.text.Font(baseFont, 10);
+                    iTextSharp.text.Font Boldfont = new iTextSharp.text.Font(baseFont, 10, iTextSharp.text.Font.BOLD);
+                    iTextSharp.text.Font highlightFont = new iTextSharp.text.Font(baseFont, 11, iTextSharp.text.Font.BOLD);
+                    iTextSharp.text.Paragraph pr = new iTextSharp.text.Paragraph();
+                    if (pictureBox_logo.Image != null)
+                    {
+                        pr.Add(iTextSharp.text.Image.GetInstance(PngBytes(pictureBox_logo.Image)));
+                        document.Add(pr);
+                        pr.Clear();
+                    }
+                    document.Add(new iTextSharp.text.Paragraph(textBox_newReport.Text, new iTextSharp.text.Font(baseFont, 18, iTextSharp.text.Font.BOLD)) { Alignment = iTextSharp.text.Element.ALIGN_CENTER });
+                    document.Add(new iTextSharp.text.Paragraph("\n"));
+                    AddFieldTable(document, cLabel_companyInfo.Text, highlightFont, Boldfont, font, label_company.Text, textBox_company.Text, label_companyAddress.Text, textBox_companyAddress.Text,
+                        label_companyCity.Text, textBox_companyCity.Text, label_telephone.Text, textBox_telephone.Text, label_email.Text, textBox_email.Text);
+                    AddFieldTable(document, LangSub.thisLangString("reportPage_customInfo"), highlightFont, Boldfont, font, label_customerName.Text, textBox_name.Text, label_address.Text, textBox_address.Text,
+                        label_city.Text, textBox_city.Text, label_testName.Text, textBox_testName.Text, label1_testAddress.Text, textBox_testAddress.Text, label_testCity.Text, textBox_addressCity.Text);
+                    AddFieldTable(document, "", highlightFont, Boldfont, font, label3.Text, projectsurveyTime.Text, label5.Text, talkTime.Text);
+                    AddFieldTable(document, LangSub.thisLangString("reportPage_Instrument"), highlightFont, Boldfont, font, LangSub.thisLangString("reportPage_manufacturer"), metername.Text,
+                        LangSub.thisLangString("reportPage_model"), metertype.Text, LangSub.thisLangString("reportPage_sNumber"), meterID.Text);
+                    document.Add(new iTextSharp.text.Paragraph(LangSub.thisLangString("reportPage_Contents"), highlightFont));
+                    document.Add(new iTextSharp.text.Paragraph(richTextBox_cLabel_summary.Text, font));
+                    if (grouped)
+                    {
+                        for (int i = 0; i < ReportList.Count; i++)
+                            pr = addIRImgAndDataPdf(document, font, highlightFont, baseFont, Boldfont, pr, i);
+                    }
+                    else
+                    {
+                        addIRImgAndData(document, font, highlightFont, baseFont, Boldfont, pr);
+                    }
+                    document.Close();
+                }
+                return true;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                MessageBox.Show(ex.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// A heading (left out when empty) and a two-column table of labels and values.
+        /// </summary>
+        private static void AddFieldTable(iTextSharp.text.Document document, string heading, iTextSharp.text.Font headFont, iTextSharp.text.Font labelFont, iTextSharp.text.Font font, params string[] labelsAndValues)
+        {
+            if (heading != "")
+                document.Add(new iTextSharp.text.Paragraph(heading, headFont));
+            iTextSharp.text.Table table = new iTextSharp.text.Table(2);
+            table.Cellspacing = 0;
+            table.Cellpadding = 2;
+            table.SetWidths(new int[] { 30, 70 });
+            table.Width = 100;
+            for (int i = 0; i < labelsAndValues.Length; i += 2)
+            {
+                table.AddCell(new iTextSharp.text.Phrase(labelsAndValues[i], labelFont));
+                table.AddCell(new iTextSharp.text.Phrase(labelsAndValues[i + 1], font));
+            }
+            document.Add(table);
+            document.Add(new iTextSharp.text.Paragraph("\n"));
         }
     }
 }

@@ -1,6 +1,3 @@
-using CPublic;
-using EnvManagement;
-using FluirDBEngine;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -8,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
-using ImagingSDKWrapper;
-using IrControl;
 using Font = iTextSharp.text.Font;
 using Paragraph = iTextSharp.text.Paragraph;
 using LangSub = VelleRia.LangSub;
@@ -46,7 +41,7 @@ namespace LibControls
 			{
 				graphics.DrawImage(this.visiImage, new Rectangle(347, 0, 313, 235));
 			}
-			iTextSharp.text.Image instance = iTextSharp.text.Image.GetInstance(bitmap, ImageFormat.Png);
+			iTextSharp.text.Image instance = iTextSharp.text.Image.GetInstance(PngBytes(bitmap));
 			pr.Add(instance);
 			document.Add(pr);
 			pr.Clear();
@@ -54,7 +49,7 @@ namespace LibControls
 			// alignment 4 is top in iTextSharp.
 			iTextSharp.text.Table table = new iTextSharp.text.Table(2);
 			table.BorderWidth = 0f;
-			table.WidthPercentage = 100f;
+			table.Width = 100f;
 			table.Padding = 0f;
 			table.Spacing = -20f;
 			table.DefaultCellBorderWidth = 0f;
@@ -72,7 +67,7 @@ namespace LibControls
 				graphics2.DrawImage(this.Tupian(this.GetFileName), new Rectangle(0, 0, 280, 210));
 				// imageURL is disposed here, so it must not be drawn again later in this call.
 				this.imageURL.Dispose();
-				iTextSharp.text.Image instance2 = iTextSharp.text.Image.GetInstance(bitmap2, ImageFormat.Png);
+				iTextSharp.text.Image instance2 = iTextSharp.text.Image.GetInstance(PngBytes(bitmap2));
 				instance2.Alignment = 1;
 				pr.Add(instance2);
 				document.Add(pr);
@@ -109,7 +104,7 @@ namespace LibControls
 			40
 			};
 			table2.SetWidths(widths);
-			table2.WidthPercentage = 100f;
+			table2.Width = 100f;
 			table2.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("reportPage_2_fileName"), Boldfont));
 			table2.AddCell(new iTextSharp.text.Phrase(this.getFileName, font));
 			// The right-hand pair of the first row is left blank on purpose, to keep the cells
@@ -162,7 +157,7 @@ namespace LibControls
 			graphics3.InterpolationMode = InterpolationMode.HighQualityBicubic;
 			bitmap3.SetResolution(96f, 96f);
 			graphics3.DrawImage(this.drawAllRectImages, 0, 0, (int)(384f * num), (int)(288f * num));
-			iTextSharp.text.Image instance3 = iTextSharp.text.Image.GetInstance(bitmap3, ImageFormat.Png);
+			iTextSharp.text.Image instance3 = iTextSharp.text.Image.GetInstance(PngBytes(bitmap3));
 			// The bitmap is disposed right after GetInstance, yet the PDF image is added
 			// afterwards. Any change must keep GetInstance independent of the bitmap.
 			bitmap3.Dispose();
@@ -192,7 +187,7 @@ namespace LibControls
 					100
 				};
 				table3.SetWidths(widths2);
-				table3.WidthPercentage = 100f;
+				table3.Width = 100f;
 				table3.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("irControl_sn"), font));
 				table3.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("reportPage_3_temp"), font));
 				table3.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("reportPage_3_emiss"), font));
@@ -219,7 +214,7 @@ namespace LibControls
 				document.NewPage();
 				string text2 = LangSub.thisLangString("reportPage_irImageCurstAdany");
 				Paragraph paragraph = new Paragraph("", Boldfont);
-				paragraph.Add(text2 + "\r");
+				paragraph.Add(new iTextSharp.text.Chunk(text2 + "\r", Boldfont));
 				document.Add(paragraph);
 				paragraph.Clear();
 				// The row count only seeds the table, which grows as cells are added. A fresh
@@ -241,7 +236,7 @@ namespace LibControls
 					90
 				};
 				table4.SetWidths(widths3);
-				table4.WidthPercentage = 100f;
+				table4.Width = 100f;
 				table4.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("irControl_sn"), font));
 				table4.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
 				table4.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -277,7 +272,7 @@ namespace LibControls
 							// getCharImage is indexed by the same position as ListLineData and
 							// needs at least as many entries.
 							graphics4.DrawImage(this.getCharImage[k], 0, 0, 330, 160);
-							iTextSharp.text.Image instance4 = iTextSharp.text.Image.GetInstance(bitmap4, ImageFormat.Png);
+							iTextSharp.text.Image instance4 = iTextSharp.text.Image.GetInstance(PngBytes(bitmap4));
 							instance4.Alignment = 0;
 							// The charts of a pair go into one paragraph, written right after that
 							// pair's table rows.
@@ -294,7 +289,7 @@ namespace LibControls
 					table4.Cellpadding = 2f;
 					table4.DefaultHorizontalAlignment = 1;
 					table4.SetWidths(widths3);
-					table4.WidthPercentage = 100f;
+					table4.Width = 100f;
 					j++;
 					// After the increment j is odd. j % 3 == 2 holds at 5, 11, 17, ..., which
 					// breaks the page after every third pair (six lines). The j < Count - 1 test
@@ -314,7 +309,7 @@ namespace LibControls
 				document.NewPage();
 				string text3 = LangSub.thisLangString("reportPage_irImageRectAdany");
 				Paragraph paragraph2 = new Paragraph("", Boldfont);
-				paragraph2.Add(text3 + "\r");
+				paragraph2.Add(new iTextSharp.text.Chunk(text3 + "\r", Boldfont));
 				document.Add(paragraph2);
 				paragraph2.Clear();
 				iTextSharp.text.Table table5 = new iTextSharp.text.Table(9, 1);
@@ -334,7 +329,7 @@ namespace LibControls
 					90
 				};
 				table5.SetWidths(widths4);
-				table5.WidthPercentage = 100f;
+				table5.Width = 100f;
 				table5.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("irControl_sn"), font));
 				table5.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("reprotPage_3_AVE_temp"), font));
 				table5.AddCell(new iTextSharp.text.Phrase(LangSub.thisLangString("reprotPage_3_max_temp"), font));
@@ -369,7 +364,7 @@ namespace LibControls
 							// getBackedImage is indexed in step with ListRectData and needs at
 							// least as many entries.
 							graphics5.DrawImage(this.getBackedImage[m], 0, 0, 330, 160);
-							iTextSharp.text.Image instance5 = iTextSharp.text.Image.GetInstance(bitmap5, ImageFormat.Png);
+							iTextSharp.text.Image instance5 = iTextSharp.text.Image.GetInstance(PngBytes(bitmap5));
 							instance5.Alignment = 0;
 							paragraph2.Add(instance5);
 						}
@@ -382,7 +377,7 @@ namespace LibControls
 					table5.Cellpadding = 2f;
 					table5.DefaultHorizontalAlignment = 1;
 					table5.SetWidths(widths4);
-					table5.WidthPercentage = 100f;
+					table5.Width = 100f;
 					l++;
 					// Page break after every third pair of rectangles, as in the line loop. Unlike
 					// lines, a spacer paragraph is added on both branches, including after the
