@@ -113,12 +113,13 @@ public class ReportTests
     [Fact]
     public void UnwritablePathGivesFalseAfterAMessage()
     {
-        var closer = new Timer { Interval = 300 };
-        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
-        closer.Start();
         using (var page = FilledPage())
+        using (var closer = new Timer { Interval = 300 })
+        {
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
+            closer.Start();
             Assert.False(Export(page, "PdfFileVersionTwo", "/no/such/dir/r.pdf", false));
-        closer.Dispose();
+        }
     }
 
     [Fact]
