@@ -449,7 +449,7 @@ namespace VelleRia
         private System.Windows.Forms.Button buttonSplitterTest;
         #endregion
 
-        public static StyleColors StyleColor;
+        public static LibControls.ColorStyle StyleColor;
         private int style = 0;
         
         private TemperatureEnum _temperature = TemperatureEnum.Celsius;
@@ -559,7 +559,7 @@ namespace VelleRia
 
                         _thisgraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
-                        _thisgraphics.DrawImage(_thisBitmap, 0, 0, 642, 482);
+                        _thisgraphics.DrawImage(_thisBitmap, 0, 0, 640, 480);
                     }
                     else
                     {
@@ -567,7 +567,7 @@ namespace VelleRia
 
                         _thisgraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
-                        _thisgraphics.DrawImage(_IRControl1.DrawImages, 0, 0, 642, 482);
+                        _thisgraphics.DrawImage(_IRControl1.DrawImages, 0, 0, 640, 480);
                     }
 
                     System.IO.MemoryStream mStream = null;
@@ -604,7 +604,7 @@ namespace VelleRia
                 return true;
             }
 
-            return true;
+            return false;
         }
 
         static IrMeter.UserCustomData getImageUserCustomData(IRControl1 eachIR)
@@ -1032,7 +1032,7 @@ namespace VelleRia
                                     if (int.TryParse(split[1], out iTemp) && iTemp < 5)
                                     {
                                         style = iTemp;
-                                        StyleColor = (StyleColors)style;
+                                        StyleColor = (LibControls.ColorStyle)style;
                                     }
                                     continue;
                                 case "TEMPERATURE":
@@ -1076,7 +1076,7 @@ namespace VelleRia
         private void settingLang()
         {
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(LangSub.langFlag());
-            StyleColor = (StyleColors)style;
+            StyleColor = (LibControls.ColorStyle)style;
             foreach (System.Windows.Forms.TabPage tp in cTabControl1.TabPages)
             {
                 if (tp.Controls.Count > 0)
@@ -1211,6 +1211,11 @@ namespace VelleRia
 
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
         {
+            IRControl1 irControl11 = selectedIRControl();
+            if (irControl11 == null)
+            {
+                return false;
+            }
             System.Windows.Forms.Control[] control = irControl11.Controls.Find("irImageBox1", true);
             if (control.Length > 0)
             {
@@ -1674,6 +1679,8 @@ namespace VelleRia
             irc.OnChangeTemperatureUnit();
 
             irc.Owner_TabPage = cTabControl1;
+
+            irc.irImageBox1.Parent.MouseDown += irImage_MouseDown;
 
             usdata = openAndReadCustomImage(irc, usdata, userflag);
 
@@ -2381,6 +2388,8 @@ namespace VelleRia
             System.Drawing.Point _closeRectCorner2 = new System.Drawing.Point(_tabRect.X + cTabControl1.ItemSize.Width - 23 + 16, _tabRect.Y + 2 + 16);
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
+                cMenuStrips1.IsOpen = true;
+                cMenuStrips1.Show(cTabControl1, e.Location);
                 return;
             }
             if (cTabControl1.isControlKeyDown == false && cTabControl1.TabCount > 0 && _closeRectCorner1.X < e.X &&
@@ -2542,7 +2551,7 @@ namespace VelleRia
             switch (clickItem)
             {
                 case 0:
-                    cTabControl1.TabPages.RemoveAt(cTabControl1.thisIndexPage);
+                    closeTabPage(cTabControl1.thisIndexPage);
                     break;
                 case 1: //close this left
                     int leftCount = cTabControl1.thisIndexPage;
@@ -2550,31 +2559,33 @@ namespace VelleRia
                     {
                         if (cTabControl1.TabPages[0] != null)
                         {
-                            cTabControl1.TabPages.RemoveAt(0);
+                            closeTabPage(0);
                         }
                     }
                     break;
                 case 2: //close this right
-                    foreach (System.Windows.Forms.TabPage tp in cTabControl1.TabPages)
+                    for (int index = cTabControl1.TabCount - 1; index >= 0; index--)
                     {
-                        int index = cTabControl1.TabPages.IndexOf(tp);
                         if (index > cTabControl1.thisIndexPage)
                         {
-                            cTabControl1.TabPages.Remove(tp);
+                            closeTabPage(index);
                         }
                     }
                     break;
                 case 3: //close all others
-                    foreach (System.Windows.Forms.TabPage tp in cTabControl1.TabPages)
+                    for (int index = cTabControl1.TabCount - 1; index >= 0; index--)
                     {
-                        if (tp != thisPage)
+                        if (cTabControl1.TabPages[index] != thisPage)
                         {
-                            cTabControl1.TabPages.Remove(tp);
+                            closeTabPage(index);
                         }
                     }
                     break;
                 case 4://close all
-                    cTabControl1.TabPages.Clear();
+                    for (int index = cTabControl1.TabCount - 1; index >= 0; index--)
+                    {
+                        closeTabPage(index);
+                    }
                     break;
             }
         }
@@ -2647,6 +2658,7 @@ namespace VelleRia
 
         private void OnPintIRImage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
+            IRControl1 irControl11 = selectedIRControl();
             System.Drawing.Bitmap _thisBitmap = new System.Drawing.Bitmap(irControl11.irImageBox1.Width, irControl11.irImageBox1.Height);
             irControl11.irImageBox1.DrawToBitmap(_thisBitmap, irControl11.irImageBox1.ClientRectangle);
 
@@ -2664,6 +2676,7 @@ namespace VelleRia
             {
                 thisPage = cTabControl1.TabPages[cTabControl1.thisIndexPage];
             }
+            IRControl1 irControl11 = selectedIRControl();
 
             if (e.ClickedItem == ToolStripMenuItem_Copy)
             {
@@ -2682,10 +2695,8 @@ namespace VelleRia
             else if (e.ClickedItem == ToolStripMenuItem_PrinterSetup)
             {
                 cMenuStrips3.Hide();
-                if (printDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                {
-                    printDialog.Document = printDoc;
-                }
+                printDialog.Document = printDoc;
+                printDialog.ShowDialog();
             }
             else if (e.ClickedItem == ToolStripMenuItem_Saveas)
             {
@@ -2741,9 +2752,50 @@ namespace VelleRia
             }
             else if (e.ClickedItem == ToolStripMenuItem_Close)
             {
-                cTabControl1.TabPages.RemoveAt(cTabControl1.thisIndexPage);
+                closeTabPage(cTabControl1.thisIndexPage);
             }
         }   
+
+        /// <summary>
+        /// 当前选中页面的IRControl1
+        /// </summary>
+        private IRControl1 selectedIRControl()
+        {
+            if (cTabControl1.SelectedTab != null)
+            {
+                foreach (System.Windows.Forms.Control ctl in cTabControl1.SelectedTab.Controls)
+                {
+                    if (ctl.GetType().ToString() == "VelleRia.IRControl1")
+                    {
+                        return ctl as IRControl1;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 关闭一个页面，同时释放它的分析句柄
+        /// </summary>
+        private void closeTabPage(int index)
+        {
+            IrMeter.AnalyzeHead_ListVer.CloseAnalyzeHead(jubiIndex[index]);
+            jubiIndex.RemoveAt(index);
+            cTabControl1.TabPages.RemoveAt(index);
+        }
+
+        /// <summary>
+        /// 右键单击红外图像时显示图像菜单
+        /// </summary>
+        private void irImage_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            if (e.Button == System.Windows.Forms.MouseButtons.Right)
+            {
+                cTabControl1.thisIndexPage = cTabControl1.SelectedIndex;
+                cMenuStrips3.IsOpen = true;
+                cMenuStrips3.Show((System.Windows.Forms.Control)sender, e.Location);
+            }
+        }
 
         private void cTabControl1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {

@@ -10,10 +10,8 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Globalization;
 using System.Xml.Xsl;
-using NLanguage1;
 using ZedGraph;
 using LibControls;
-using Utils;
 
 namespace VelleRia
 {
