@@ -63,7 +63,7 @@ namespace VelleRia
             this.MinimizeBox = false;
             this.Name = "AboutIR";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "About";
             this.ResumeLayout(false);
         }

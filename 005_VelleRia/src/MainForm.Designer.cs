@@ -2414,7 +2414,10 @@ namespace VelleRia
                                                                       System.Windows.Forms.MessageBoxButtons.YesNoCancel);
                     if (System.Windows.Forms.DialogResult.Yes == dr)
                     {
-                        saveSettingImage();
+                        if (!saveSettingImage())
+                        {
+                            return;
+                        }
                         if (cTabControl1.TabCount > 0)
                         {
                             IrMeter.AnalyzeHead_ListVer.CloseAnalyzeHead(jubiIndex[cTabControl1.SelectedIndex]);
@@ -2650,6 +2653,7 @@ namespace VelleRia
             }
             if (e.ClickedItem == toolStripMenuItem_about)
             {
+                cMenuStrips2.Hide();
                 AboutIR _about = new AboutIR();
                 _about.ShowDialog();
             }

@@ -16,7 +16,7 @@ namespace VelleRia
             // 鼠标移动消息发给按下的控件（标题栏），由它带动窗体
             Control pressed = Control.FromHandle(handle);
             Control child;
-            while ((child = pressed.GetChildAtPoint(pressed.PointToClient(Control.MousePosition))) != null)
+            while ((child = pressed.GetChildAtPoint(pressed.PointToClient(Control.MousePosition), GetChildAtPointSkip.Invisible)) != null)
             {
                 pressed = child;
             }
