@@ -308,6 +308,25 @@ namespace VelleRia
         /// </summary>
        private void setmaxandminnum(double max,double min,bool isopen)
        {            
+            // In automatic mode the level/span controls follow the bar limits and are locked; in
+            // manual mode the user's values are left alone. This runs first: the level/span
+            // change moves the band controls' limits, which the band values below must fit.
+            if(!HandCheckBoxAdjust.Checked)
+            {
+                // Assigning a value outside a NumericUpDown's Minimum..Maximum throws, so
+                // out-of-range limits are logged and the controls keep their previous state.
+                try
+                {
+                    LevelSpanMaxAdjust.Value = (decimal)max;
+                    LevelSpanMinAdjust.Value = (decimal)min;
+                    LevelSpanMaxAdjust.Enabled = false;
+                    LevelSpanMinAdjust.Enabled = false;
+                }
+                catch(Exception ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex.Message);
+                }
+            }
            // With isopen true every band limit is overwritten; otherwise a value is reset only
            // when it lies outside its control's range.
            if (RestrainedlyMaxTemp.Value > RestrainedlyMaxTemp.Maximum || isopen)
@@ -334,24 +353,6 @@ namespace VelleRia
                EqualTempMinTemp.Value = (decimal)min;
            }
 
-            // In automatic mode the level/span controls follow the bar limits and are locked; in
-            // manual mode the user's values are left alone.
-            if(!HandCheckBoxAdjust.Checked)
-            {
-                // Assigning a value outside a NumericUpDown's Minimum..Maximum throws, so
-                // out-of-range limits are logged and the controls keep their previous state.
-                try
-                {
-                    LevelSpanMaxAdjust.Value = (decimal)max;
-                    LevelSpanMinAdjust.Value = (decimal)min;
-                    LevelSpanMaxAdjust.Enabled = false;
-                    LevelSpanMinAdjust.Enabled = false;
-                }
-                catch(Exception ex)
-                {
-                    System.Diagnostics.Debug.WriteLine(ex.Message);
-                }
-            }
        }
         /// <summary>
         /// 转换为摄氏度，长度：米
@@ -428,12 +429,15 @@ namespace VelleRia
                 SaveParameterPanel(_temperature, _length);
                 if (IrAnalyze != null)
                 {
-                    // In manual mode the parameters apply and the image refreshes; the bar limits
-                    // and band bounds keep the user's settings.
+                    // In manual mode the parameters apply to the measurements and the image
+                    // refreshes; the bar limits and band bounds keep the user's settings.
                     if (HandCheckBoxAdjust.Checked == true)
                     {
                         IrAnalyze.IRParaSetup = SetIRParaSetup;
                         this.irImageBox1.IrAnalyze = this.IrAnalyze;
+                        this.irImageBox1.UpdateParametersOfPointList();
+                        this.irImageBox1.UpdateParametersOfLineList();
+                        this.irImageBox1.UpdateParametersOfRectList();
                         this.irImageBox1.UpdateData();
                         this.updataImage();              
                     }

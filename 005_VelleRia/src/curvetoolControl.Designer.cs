@@ -183,7 +183,6 @@ namespace VelleRia
             this.ButtonZoomOut.TabIndex = 4;
             this.toolTip1.SetToolTip(this.ButtonZoomOut, "Zoom out");
             this.ButtonZoomOut.UseVisualStyleBackColor = true;
-            this.ButtonZoomOut.Visible = false;
             this.ButtonZoomOut.Click += new System.EventHandler(this.buttonUser5_Click);
             // 
             // ButtonZoomIn
@@ -201,7 +200,6 @@ namespace VelleRia
             this.ButtonZoomIn.TabIndex = 3;
             this.toolTip1.SetToolTip(this.ButtonZoomIn, "Zoom in");
             this.ButtonZoomIn.UseVisualStyleBackColor = true;
-            this.ButtonZoomIn.Visible = false;
             this.ButtonZoomIn.Click += new System.EventHandler(this.buttonUser5_Click);
             // 
             // flowLayoutPanel1

@@ -1,0 +1,277 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using IrMeter;
+using VelleRia;
+using Xunit;
+using ZedGraph;
+
+/// <summary>The analysis panel set up as the main window's openFile sets it up.</summary>
+public class AnalysisPanelTests : IrFileTest
+{
+    Form form;
+    IRControl1 irc;
+    AnalyzeHead_ListVer head;
+
+    void Panel(string args = "-t 20:40", TemperatureEnum t = TemperatureEnum.Celsius, string unit = "°C")
+    {
+        string path = Camera("a.ir", args);
+        head = Open(path);
+        form = new Form { Size = new Size(1200, 800), StartPosition = FormStartPosition.Manual };
+        irc = new IRControl1 { ImageFilePath = path, Dock = DockStyle.Fill };
+        irc.setIRobjcet(head, handle);
+        irc.Temperature = t;
+        irc.Length = LengthEnum.Meter;
+        irc.TemperatureUnit = unit;
+        irc.LengthUnit = "m";
+        form.Controls.Add(irc);
+        irc.InitialParameterPanel(irc.Temperature, irc.Length);
+        irc.OnChangeTemperatureUnit();
+        form.Show();
+        Application.DoEvents();
+    }
+
+    T C<T>(string name) => F<T>(irc, name);
+    Control Box => C<Control>("irImageBox1");
+    curvetoolControl Tools => C<curvetoolControl>("curvetoolControl1");
+    ListView Table => C<ListView>("printableListView1");
+    Bitmap IrImage => (Bitmap)((PictureBox)Box).Image;
+    string Cell(int row, int col) => Table.Items[row].SubItems[col].Text;
+    static float Num(string s) => float.Parse(s.TrimEnd("°CFK%m ".ToCharArray()));
+
+    void Drag(int x1, int y1, int x2, int y2)
+    {
+        Mouse(Box, "Down", MouseButtons.Left, x1, y1);
+        Mouse(Box, "Move", MouseButtons.Left, x2, y2);
+        Mouse(Box, "Up", MouseButtons.Left, x2, y2);
+    }
+
+    /// <summary>Box pixel of image pixel (x, y).</summary>
+    Point At(int x, int y) => new Point((int)((x + 0.5) * Box.Width / 160), (int)((y + 0.5) * Box.Height / 120));
+
+    void Measure()
+    {
+        irc.PageMode = PageStype.CurvePage;
+        Application.DoEvents();
+    }
+
+    /// <summary>Places points with the point tool at image pixels (x, 60).</summary>
+    void Dots(params int[] xs)
+    {
+        Tools.point.PerformClick();
+        foreach (int x in xs)
+        {
+            Point p = At(x, 60);
+            Drag(p.X, p.Y, p.X, p.Y);
+        }
+    }
+
+    public override void Dispose()
+    {
+        form?.Dispose();
+        base.Dispose();
+    }
+
+    [Fact]
+    public void ImageRendersInChosenPalette()
+    {
+        Panel();
+        foreach (int palette in new[] { 2, 5 })
+        {
+            C<ComboBox>("cColorComboBox2").SelectedIndex = palette;
+            int[,] pal = new ColorPalette.Colordata().gettColorData(palette);
+            Assert.Equal(Rgb(pal, 0), IrImage.GetPixel(0, 0).ToArgb());
+            Assert.Equal(Rgb(pal, 255), IrImage.GetPixel(80, 60).ToArgb());
+        }
+    }
+
+    [Fact]
+    public void ManualLevelAndSpanChangeColours()
+    {
+        Panel();
+        C<ComboBox>("cColorComboBox2").SelectedIndex = 2;
+        Assert.InRange(IrImage.GetPixel(80, 5).R, 55, 70);
+        C<CheckBox>("HandCheckBoxAdjust").Checked = true;
+        C<NumericUpDown>("LevelSpanMaxAdjust").Value = 30;
+        Assert.InRange(IrImage.GetPixel(80, 5).R, 120, 135);
+        Assert.Equal(Color.White.ToArgb(), IrImage.GetPixel(159, 5).ToArgb());
+    }
+
+    [Fact]
+    public void IsothermColoursExactlyItsBand()
+    {
+        Panel();
+        C<CheckBox>("checkBox3").Checked = true;
+        C<ComboBox>("cColorComboBox_dengwenRect").SelectedIndex = 1;
+        C<ColorPicker.ColorPickerCombobox>("EqualTempColor").SelectedItem = Color.Lime;
+        C<NumericUpDown>("EqualTempMaxTemp").Value = 30;
+        C<NumericUpDown>("EqualTempMinTemp").Value = 25;
+        int inBand = 0;
+        for (int x = 0; x < 160; x++)
+            for (int y = 0; y < 120; y += 7)
+            {
+                float t = head.PointToTemp(handle, x, y);
+                if (Math.Abs(t - 25) < 0.05 || Math.Abs(t - 30) < 0.05) continue;
+                bool lime = IrImage.GetPixel(x, y).ToArgb() == Color.Lime.ToArgb();
+                Assert.Equal(t >= 25 && t <= 30, lime);
+                if (lime) inBand++;
+            }
+        Assert.True(inBand > 1000);
+    }
+
+    [Fact]
+    public void GlobalEmissivityChangesPointTemperatureInAutoAndManualMode()
+    {
+        Panel();
+        Measure();
+        Dots(80);
+        Assert.Equal("40.0°C", Cell(0, 1));
+        C<NumericUpDown>("emissNuneric").Value = 0.5m;
+        C<Button>("IRParaSetupOK").PerformClick();
+        Assert.True(Num(Cell(0, 1)) > 45);
+        C<CheckBox>("HandCheckBoxAdjust").Checked = true;
+        C<NumericUpDown>("emissNuneric").Value = 0.95m;
+        C<Button>("IRParaSetupOK").PerformClick();
+        Assert.Equal("40.0°C", Cell(0, 1));
+    }
+
+    [Fact]
+    public void PointLineAndRectangleByMouse()
+    {
+        Panel();
+        Measure();
+        Dots(80);
+        Assert.Equal("P1", Cell(0, 0));
+        Assert.Equal("40.0°C", Cell(0, 1));
+
+        Tools.line.PerformClick();
+        Point a = At(0, 2), b = At(159, 2);
+        Drag(a.X, a.Y, b.X, b.Y);
+        Assert.Equal(new[] { "L1", "25.0°C", "30.0°C", "20.0°C" }, Enumerable.Range(0, 4).Select(i => Cell(0, i)));
+        IPointList profile = C<ZedGraphControl>("LineGraphControl").GraphPane.CurveList[0].Points;
+        Assert.Equal(160, profile.Count);
+        Assert.InRange(profile[0].Y, 19.9, 20.1);
+        Assert.InRange(profile[159].Y, 29.9, 30.1);
+        Table.Items[0].Selected = true;
+        Assert.Equal(0.95m, C<NumericUpDown>("numericUpDownEx5").Value);
+        Assert.Equal(1m, C<NumericUpDown>("numericUpDownEx2").Value);
+
+        Tools.rectangle.PerformClick();
+        a = At(0, 0); b = At(39, 29);
+        Drag(a.X, a.Y, b.X, b.Y);
+        Assert.Equal("R1", Cell(0, 0));
+        Assert.Equal(22.4f, Num(Cell(0, 2)), 1);
+        Assert.Equal(20.0f, Num(Cell(0, 3)), 1);
+        double[] bars = C<ZedGraphControl>("barGraphControl").GraphPane.CurveList.Select(k => k[0].Y).ToArray();
+        Assert.Equal(5, bars.Length);
+        Assert.All(bars, n => Assert.InRange(n, 150, 300));
+        Assert.InRange(bars.Sum(), 1000, 1200);
+    }
+
+    void MenuClick(string menu, string item)
+    {
+        ContextMenuStrip m = C<ContextMenuStrip>(menu);
+        typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(m, new object[] { new ToolStripItemClickedEventArgs(m.Items[item]) });
+    }
+
+    [Fact]
+    public void DeleteSelectedAndClearAll()
+    {
+        Panel();
+        Measure();
+        Dots(10, 80, 150);
+        Table.Items[1].Selected = true;
+        MenuClick("cMenuStrips_table", "toolStripMenuItem_ds");
+        Assert.Equal(new[] { "P1=20.6°C", "P2=29.4°C" }, Table.Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text));
+        Assert.Equal(2, F<System.Collections.Generic.List<PointStruct>>(Box, "dotList").Count);
+        Dialogs(() => MenuClick("cMenuStrips_table", "toolStripMenuItem_da"), f => f.DialogResult = DialogResult.Yes);
+        Assert.Empty(Table.Items);
+        Assert.Empty(F<System.Collections.Generic.List<PointStruct>>(Box, "dotList"));
+    }
+
+    [Fact]
+    public void ZoomInEnlargesImageAndKeepsPixelMapping()
+    {
+        Panel();
+        Measure();
+        Size before = Box.Size;
+        for (int i = 0; i < 10; i++) F<Button>(Tools, "ButtonZoomIn").PerformClick();
+        Assert.Equal(before + new Size(200, 200), Box.Size);
+        Assert.True(Box.Height > Box.Parent.Height);
+        Dots(10);
+        Assert.Equal("20.6°C", Cell(0, 1));
+        F<Button>(Tools, "ButtonZoomOut").PerformClick();
+        Assert.Equal(before + new Size(180, 180), Box.Size);
+    }
+
+    [Fact]
+    public void TableRendersAsImage()
+    {
+        Panel();
+        Measure();
+        Dots(10, 80);
+        var bmp = (Bitmap)typeof(IRControl1).GetMethod("CreateTableBitmap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(irc, null);
+        int nh;
+        using (Graphics g = Graphics.FromImage(new Bitmap(8, 8))) nh = (int)new Font("Arial", 12).GetHeight(g);
+        Func<int, bool> ink = row => Enumerable.Range(45, 90).Any(x => Enumerable.Range((row + 1) * nh + 42, nh - 4).Any(y => bmp.GetPixel(x, y).R < 128));
+        Assert.True(ink(0) && ink(1));
+        Assert.False(ink(2));
+    }
+
+    [Fact]
+    public void SliderBlendsVisibleImageWithInfrared()
+    {
+        string jpg = Path.Combine(tmp, "v.jpg");
+        using (var v = new Bitmap(160, 120))
+        {
+            using (var g = Graphics.FromImage(v)) g.Clear(Color.Blue);
+            v.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+        }
+        Panel("-t 20:40 -j " + jpg);
+        Control box = C<Control>("VisualImageBox");
+        var slider = C<LibControls.CTarckBarVM>("SliderBar_VisualImage");
+        Func<int, Color> centre = v =>
+        {
+            slider.Value = v;
+            using (Bitmap b = Draw(box)) return b.GetPixel(box.Width / 2, box.Height / 2);
+        };
+        Assert.True(centre(1).R > 250);
+        Assert.InRange(centre(128).R, 110, 145);
+        Assert.True(centre(255).R < 5 && centre(255).B > 240);
+    }
+
+    [Fact]
+    public void RemarkAndSoundFormsShowFileData()
+    {
+        Panel("-m \"hot pipe\" -w 0.1");
+        Measure();
+        string remark = null, sound = null;
+        Dialogs(() => C<Button>("buttonUser7").PerformClick(), f => { remark = f.Text + ":" + f.Controls[0].Text; f.Close(); });
+        Assert.Equal("a.ir:hot pipe", remark);
+        string wav = Path.Combine(Application.StartupPath, "temp.wav");
+        try
+        {
+            Dialogs(() => F<Button>(Tools, "sound").PerformClick(), f => { sound = f.Text + ":" + f.Controls[0].Text; f.Close(); });
+            Assert.Equal("Play sound:a.ir", sound);
+            Assert.Equal(head.audioFile, File.ReadAllBytes(wav));
+        }
+        finally { File.Delete(wav); }
+    }
+
+    [Fact]
+    public void ObjectParametersShownInFahrenheitAreKeptInCelsius()
+    {
+        Panel("-t 20:40", TemperatureEnum.Fahrenheit, "°F");
+        Measure();
+        Dots(80);
+        Table.Items[0].Selected = true;
+        Assert.Equal(68m, C<NumericUpDown>("numericUpDownEx4").Value);
+        C<Button>("buttonUser_save").PerformClick();
+        Assert.Equal(20f, head.IRParaSetup.Env, 1);
+        Assert.Equal(20f, head.IRParaSetup.Reflec, 1);
+        Assert.Equal("104.0°F", Cell(0, 1));
+    }
+}
