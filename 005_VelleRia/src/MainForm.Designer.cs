@@ -2688,8 +2688,6 @@ namespace VelleRia
                 irControl11.irImageBox1.DrawToBitmap(_thisBitmap, irControl11.irImageBox1.ClientRectangle);
 
                 System.Windows.Forms.Clipboard.SetImage(_thisBitmap);
-                
-                _thisBitmap.Dispose();
             }
             else if (e.ClickedItem == ToolStripMenuItem_Print)
             {

@@ -1,0 +1,413 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LibControls;
+using VelleRia;
+using Xunit;
+
+// The main window and the panels share one UI state (LangSub, the culture, the X display): run serially.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The main window's jobs as a user does them: handlers are called as the clicks call them, and the
+/// dialogs they open are answered here. Input files come from the camera stand-in.
+/// </summary>
+public class MainFormTests : IrFileTest
+{
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+    readonly MainForm form;
+
+    public MainFormTests()
+    {
+        LangSub.THIS_LANG = LANGTYPE.LANG_EN;
+        form = new MainForm();
+        form.Show();
+        Application.DoEvents();
+    }
+
+    public override void Dispose()
+    {
+        form.Dispose();
+        base.Dispose();
+    }
+
+    static object Call(object o, string name, params object[] args)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            var m = t.GetMethod(name, Any | BindingFlags.DeclaredOnly);
+            if (m != null) return m.Invoke(o, args);
+        }
+        throw new MissingMethodException(name);
+    }
+
+    /// <summary>A private field, looked up in the base types too.</summary>
+    static T G<T>(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            var f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+            if (f != null) return (T)f.GetValue(o);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    T C<T>(string name) => F<T>(form, name);
+    CTabControl Tabs => C<CTabControl>("cTabControl1");
+    IRControl1 Page(int i) => Tabs.TabPages[i].Controls.OfType<IRControl1>().First();
+    UserReportPage Report(int i) => Tabs.TabPages[i].Controls.OfType<UserReportPage>().First();
+    static IRImageBox Box(IRControl1 irc) => F<IRImageBox>(irc, "irImageBox1");
+    List<uint> Handles => C<List<uint>>("jubiIndex");
+    void Click(string button) => Call(form, "OpenFile_Click", C<Control>(button), EventArgs.Empty);
+    static void Item(ToolStrip menu, int i) => Call(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[i]));
+
+    static void Pump(Func<bool> until)
+    {
+        var sw = Stopwatch.StartNew();
+        while (!until() && sw.ElapsedMilliseconds < 30000)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+        Assert.True(until());
+    }
+
+    /// <summary>Runs act while a timer answers, in order, the modal dialogs it opens.</summary>
+    static void Dialogs(Action act, params Func<Form, bool>[] answers)
+    {
+        var queue = new Queue<Func<Form, bool>>(answers);
+        var done = new HashSet<Form>();
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (f.Modal && !done.Contains(f) && queue.Count > 0 && queue.Peek()(f))
+                {
+                    done.Add(f);
+                    queue.Dequeue();
+                }
+        };
+        timer.Start();
+        try { act(); Pump(() => queue.Count == 0); }
+        finally { timer.Stop(); }
+    }
+
+    /// <summary>Answers a file dialog with these paths (Mono's dialog must settle before it closes).</summary>
+    static Func<Form, bool> Files(params string[] paths)
+    {
+        var wait = Stopwatch.StartNew();
+        return f =>
+        {
+            var fd = f.GetType().Name == "DialogForm" ? G<object>(f, "owner") as FileDialog : null;
+            if (fd == null || wait.ElapsedMilliseconds < 1500) return false;
+            G<ComboBox>(fd, "fileNameComboBox").Text = string.Join(" ", paths.Select(p => "\"" + p + "\""));
+            Call(fd, "OnClickOpenSaveButton", null, EventArgs.Empty);
+            return true;
+        };
+    }
+
+    /// <summary>Cancels the next modal dialog (after the same settling time).</summary>
+    static Func<Form, bool> Cancel()
+    {
+        var wait = Stopwatch.StartNew();
+        return f =>
+        {
+            if (wait.ElapsedMilliseconds < 1500) return false;
+            f.DialogResult = DialogResult.Cancel;
+            return true;
+        };
+    }
+
+    static Func<Form, bool> Msg(DialogResult r, List<string> texts = null) => f =>
+    {
+        if (f.GetType().Name != "MessageBoxForm") return false;
+        texts?.Add(F<string>(f, "msgbox_text"));
+        f.DialogResult = r;
+        return true;
+    };
+
+    static Func<Form, bool> Dialog<T>(Action<T> answer) where T : Form => f =>
+    {
+        if (!(f is T)) return false;
+        answer((T)f);
+        return true;
+    };
+
+    void Open(int tabs, params string[] paths)
+    {
+        Dialogs(() => Click("OpenFile"), Files(paths));
+        Pump(() => Tabs.TabCount == tabs && Handles.Count == tabs && !Application.OpenForms.OfType<FormProcess>().Any());
+    }
+
+    /// <summary>A point, a line and a rectangle drawn with the analysis tools.</summary>
+    void Measure(IRControl1 irc)
+    {
+        var tool = F<curvetoolControl>(irc, "curvetoolControl1");
+        var box = Box(irc);
+        tool.point.PerformClick();
+        Mouse(box, "Down", MouseButtons.Left, 60, 50);
+        Mouse(box, "Up", MouseButtons.Left, 60, 50);
+        tool.line.PerformClick();
+        Mouse(box, "Down", MouseButtons.Left, 10, 10);
+        Mouse(box, "Move", MouseButtons.Left, 120, 90);
+        Mouse(box, "Up", MouseButtons.Left, 120, 90);
+        tool.rectangle.PerformClick();
+        Mouse(box, "Down", MouseButtons.Left, 150, 20);
+        Mouse(box, "Move", MouseButtons.Left, 220, 100);
+        Mouse(box, "Up", MouseButtons.Left, 220, 100);
+    }
+
+    [Fact]
+    public void StartShowsTitleBarButtonsTabsAndAnEmptyPage()
+    {
+        var title = C<Panel>("titlepanel");
+        Assert.Equal(new Rectangle(0, 0, form.ClientSize.Width, title.Height), title.Bounds);
+        foreach (string n in new[] { "pictureBox1", "formminisize", "formmaxsize", "formclose" })
+            Assert.True(title.ClientRectangle.Contains(C<Control>(n).Bounds), n);
+        Assert.True(C<Control>("formclose").Right > C<Control>("formmaxsize").Right);
+        Assert.False(C<Control>("buttonSplitterTest").Visible);
+        Rectangle tools = C<Panel>("panel1").Bounds;
+        Assert.Equal(title.Bottom, tools.Top);
+        foreach (string n in new[] { "OpenFile", "SaveFile", "SystemSet" })
+            Assert.True(new Rectangle(Point.Empty, tools.Size).Contains(C<Control>(n).Bounds), n);
+        Assert.True(tools.IntersectsWith(C<Control>("sortControl1").Bounds));
+        Assert.True(Tabs.Bounds.Contains(C<Control>("tabPagesScrollButton1").Bounds));
+        Assert.Equal(tools.Bottom, Tabs.Top);
+        Assert.True(Tabs.IsNewTabPageOfNull());
+        Assert.Equal(LangSub.thisLangString("New_File"), Tabs.TabPages[0].Text);
+        Assert.Equal(DockStyle.Fill, Page(0).Dock);
+    }
+
+    [Fact]
+    public void OpensFilesOneTabEachSkipsOpenOnesAndRefusesNonImages()
+    {
+        string a = Camera("a.jpg", "-t 20:40"), b = Camera("b.jpg", "-t 10:60");
+        Open(2, a, b);
+        Assert.Equal(new[] { "a.jpg", "b.jpg" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+        Assert.Equal(60, Page(1).IRControlAnalyzeHead.IR_MaxTemp, 1);
+        Assert.NotNull(Box(Page(1)).Image);
+        string bad = Path.Combine(tmp, "bad.jpg");
+        File.WriteAllText(bad, "no image");
+        var texts = new List<string>();
+        Dialogs(() => Click("OpenFile"), Files(a, bad), Msg(DialogResult.OK, texts));
+        Pump(() => !Application.OpenForms.OfType<FormProcess>().Any());
+        Assert.Equal(new[] { "not a image files." }, texts);
+        Assert.Equal(2, Tabs.TabCount);
+    }
+
+    [Fact]
+    public void SavedAnalysisReopensRestored()
+    {
+        Open(1, Camera("a.jpg", "-s 320x240"));
+        var irc = Page(0);
+        C<SortControl>("sortControl1").cButtonEx_two.PerformClick();
+        Measure(irc);
+        F<ComboBox>(irc, "cColorComboBox2").SelectedIndex = 3;
+        F<NumericUpDown>(irc, "emissNuneric").Value = 0.8m;
+        string saved = Path.Combine(tmp, "saved.jpg");
+        Dialogs(() => Click("SaveFile"), Files(saved));
+        Rectangle tab = Tabs.GetTabRect(0);
+        Dialogs(() => Mouse(Tabs, "Down", MouseButtons.Left, tab.X + Tabs.ItemSize.Width - 15, tab.Y + 10), Msg(DialogResult.No));
+        Assert.Empty(Handles);
+        Open(1, saved);
+        var re = Page(0);
+        Assert.Equal(new[] { 1, 1, 1 }, new[] { Box(re).dotList.Count, Box(re).lineList.Count, Box(re).rectList.Count });
+        Assert.Equal(Box(irc).dotList[0].point, Box(re).dotList[0].point);
+        Assert.Equal(3, F<ComboBox>(re, "cColorComboBox2").SelectedIndex);
+        Assert.Equal(0.8m, F<NumericUpDown>(re, "emissNuneric").Value);
+    }
+
+    [Fact]
+    public void SettingsApplyToOpenTabsAndAreKept()
+    {
+        var settings = (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("VelleRia.Properties.Settings").GetProperty("Default").GetValue(null);
+        Open(1, Camera("a.jpg"));
+        try
+        {
+            Dialogs(() => Click("SystemSet"), Dialog<CSetWindow>(w =>
+            {
+                F<ComboBox>(w, "cColorComboBox_lang").SelectedIndex = (int)LANGTYPE.LANG_GER;
+                F<ComboBox>(w, "cColorComboBox_Temperature").SelectedIndex = 2;
+                F<ComboBox>(w, "cColorComboBox_Length").SelectedIndex = 1;
+                F<ComboBox>(w, "cColorComboBox_styleSort").SelectedIndex = 2;
+                F<Button>(w, "cButtonEx_yes").PerformClick();
+            }));
+            Assert.Equal(new object[] { TemperatureEnum.Kelvin, LengthEnum.Feet, ColorStyle.Blue }, new object[] { Page(0).Temperature, Page(0).Length, Tabs.StyleColor });
+            Assert.Equal(LangSub.thisLangString("SortControl_cButtonEx_two"), C<SortControl>("sortControl1").cButtonEx_two.Text);
+            settings.Reload();
+            Assert.Equal(new object[] { 6, 2u, "Kelvin", "ft" }, new[] { settings["LANG"], settings["STYLE"], settings["TEMPERATURE"], settings["LENGTH"] });
+            LangSub.THIS_LANG = LANGTYPE.LANG_EN;
+            using (var next = new MainForm())
+            {
+                Assert.Equal(LANGTYPE.LANG_GER, LangSub.THIS_LANG);
+                Assert.Equal(TemperatureEnum.Kelvin, F<TemperatureEnum>(next, "_temperature"));
+            }
+        }
+        finally
+        {
+            settings.Reset();
+            LangSub.THIS_LANG = LANGTYPE.LANG_EN;
+        }
+    }
+
+    [Fact]
+    public void PageSwitcherShowsAdjustmentAnalysisAndReport()
+    {
+        Open(1, Camera("a.jpg"));
+        var sort = C<SortControl>("sortControl1");
+        var irc = Page(0);
+        sort.cButtonEx_two.PerformClick();
+        Assert.Equal(new object[] { PageStype.CurvePage, true, false }, new object[] { irc.PageMode, irc.Visible, Report(0).Visible });
+        sort.cButtonEx_3.PerformClick();
+        Assert.Equal(new object[] { PageStype.ReportPage, false, true }, new object[] { irc.PageMode, irc.Visible, Report(0).Visible });
+        Assert.Equal("SIM-000001", Report(0).meterID.Text.Trim());
+        sort.cButtonEx_one.PerformClick();
+        Assert.Equal(new object[] { PageStype.EditorPage, true, false }, new object[] { irc.PageMode, irc.Visible, Report(0).Visible });
+    }
+
+    [Fact]
+    public void TabsCloseWithPromptFromMenuStepAndGroup()
+    {
+        Open(4, Camera("a.jpg"), Camera("b.jpg"), Camera("c.jpg"), Camera("d.jpg"));
+        var scroll = C<Control>("tabPagesScrollButton1");
+        Mouse(scroll, "Move", MouseButtons.None, 8, 12);
+        Mouse(scroll, "Click", MouseButtons.Left, 8, 12);
+        Assert.Equal(2, Tabs.SelectedIndex);
+        Mouse(scroll, "Move", MouseButtons.None, 34, 12);
+        Mouse(scroll, "Click", MouseButtons.Left, 34, 12);
+        Assert.Equal(3, Tabs.SelectedIndex);
+
+        Tabs.SelectedIndex = 0;
+        Call(form, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
+        Rectangle second = Tabs.GetTabRect(1);
+        Mouse(Tabs, "Down", MouseButtons.Left, second.X + 20, second.Y + 10);
+        Mouse(Tabs, "Click", MouseButtons.Left, second.X + 20, second.Y + 10);
+        Call(form, "MainForm_KeyUp", form, new KeyEventArgs(Keys.ShiftKey));
+        Assert.Equal(0, Tabs.SelectedIndex);
+        Assert.True(Tabs.TabPagesList[0].isGrouped && Tabs.TabPagesList[1].isGrouped && !Tabs.TabPagesList[2].isGrouped);
+        C<SortControl>("sortControl1").cButtonEx_3.PerformClick();
+        Assert.Equal(2, Report(0).ReportList.Count);
+        C<SortControl>("sortControl1").cButtonEx_one.PerformClick();
+
+        var menu = C<CMenuStrips>("cMenuStrips1");
+        Rectangle last = Tabs.GetTabRect(3);
+        Mouse(Tabs, "Down", MouseButtons.Right, last.X + 20, last.Y + 10);
+        Assert.True(menu.Visible);
+        Item(menu, 1);
+        Assert.Equal(new[] { "d.jpg" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+        Assert.Equal(new[] { F<uint>(Page(0), "jubing") }, Handles);
+
+        F<ComboBox>(Page(0), "cColorComboBox2").SelectedIndex = 2;
+        Rectangle tab = Tabs.GetTabRect(0);
+        Action closeBox = () => Mouse(Tabs, "Down", MouseButtons.Left, tab.X + Tabs.ItemSize.Width - 15, tab.Y + 10);
+        Dialogs(closeBox, Msg(DialogResult.Cancel));
+        Assert.Equal(1, Tabs.TabCount);
+        Dialogs(closeBox, Msg(DialogResult.Yes), Cancel());
+        Assert.Equal(1, Tabs.TabCount);
+        Dialogs(closeBox, Msg(DialogResult.No));
+        Assert.Equal(0, Tabs.TabCount);
+        Assert.Empty(Handles);
+    }
+
+    [Fact]
+    public void ImageMenuCopiesSavesAndPrintsTheSelectedPage()
+    {
+        Open(2, Camera("a.jpg"), Camera("b.jpg"));
+        Tabs.SelectedIndex = 1;
+        F<ComboBox>(Page(1), "cColorComboBox2").SelectedIndex = 3; // inverted grey: the cold left edge is white
+        var box = Box(Page(1));
+        Point cold = new Point(3, box.Height / 2);
+        using (Bitmap first = Draw(Box(Page(0))), second = Draw(box))
+            Assert.NotEqual(first.GetPixel(cold.X, cold.Y), second.GetPixel(cold.X, cold.Y));
+        var menu = C<CMenuStrips>("cMenuStrips3");
+        Mouse(box.Parent, "Down", MouseButtons.Right, 2, 2);
+        Assert.True(menu.Visible);
+        Clipboard.Clear();
+        Item(menu, 0);
+        Assert.True(Clipboard.ContainsImage());
+
+        string jpg = Path.Combine(tmp, "image.jpg");
+        Dialogs(() => Item(menu, 3), Files(jpg));
+        using (var saved = new Bitmap(jpg))
+        {
+            Assert.Equal(box.Size, saved.Size);
+            Assert.True(saved.GetPixel(cold.X, cold.Y).R > 200);
+        }
+
+        using (var page = new Bitmap(box.Width, box.Height))
+        using (var g = Graphics.FromImage(page))
+        using (Bitmap shown = Draw(box))
+        {
+            var all = new Rectangle(Point.Empty, page.Size);
+            Call(form, "OnPintIRImage", null, new System.Drawing.Printing.PrintPageEventArgs(g, all, all, null));
+            Assert.Equal(shown.GetPixel(cold.X, cold.Y), page.GetPixel(cold.X, cold.Y));
+        }
+        Dialogs(() => Item(menu, 2), Cancel());
+        Assert.Same(C<System.Drawing.Printing.PrintDocument>("printDoc"), C<PrintDialog>("printDialog").Document);
+
+        Item(menu, 4);
+        Assert.Equal(new[] { "a.jpg" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+        Assert.Equal(new[] { F<uint>(Page(0), "jubing") }, Handles);
+    }
+
+    [Fact]
+    public void HelpMenuShowsAboutAndExits()
+    {
+        var menu = C<CMenuStrips>("cMenuStrips2");
+        Call(form, "pictureBox1_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        Assert.True(menu.Visible);
+        string name = null;
+        Dialogs(() => Item(menu, 1), Dialog<AboutIR>(f => { name = F<Label>(f, "label_name").Text; f.DialogResult = DialogResult.OK; }));
+        Assert.Equal("VelleRia", name);
+        Item(menu, 2);
+        Assert.True(form.IsDisposed || !form.Visible);
+    }
+
+    [Fact]
+    public void WindowDragsMinimisesMaximisesAndTakesTitleFromConfig()
+    {
+        var title = C<Panel>("titlepanel");
+        Point start = form.Location, grip = new Point(title.Width / 2 + 150, 12);
+        Cursor.Position = title.PointToScreen(grip);
+        Pump(() => Control.MousePosition == title.PointToScreen(grip));
+        Mouse(title, "Down", MouseButtons.Left, grip.X, grip.Y);
+        Mouse(title, "Move", MouseButtons.Left, grip.X + 40, grip.Y + 25);
+        Mouse(title, "Up", MouseButtons.Left, grip.X + 40, grip.Y + 25);
+        Assert.Equal(new Point(start.X + 40, start.Y + 25), form.Location);
+
+        string config = Path.Combine(Application.StartupPath, "config.txt");
+        File.WriteAllText(config, "Plant survey");
+        try
+        {
+            using (var titled = new MainForm())
+                Assert.Equal(new[] { "Plant survey", "Plant survey" }, new[] { titled.Text, F<Control>(titled, "buttonUser2").Text });
+        }
+        finally { File.Delete(config); }
+    }
+
+    [Fact]
+    public void ArrowsPanZoomedImageAndDeleteRemovesSelectedMeasurement()
+    {
+        Open(2, Camera("a.jpg", "-s 320x240"), Camera("b.jpg", "-s 320x240"));
+        var irc = Page(1);
+        var box = Box(irc);
+        box.Bounds = new Rectangle(-100, -100, box.Parent.Width * 2, box.Parent.Height * 2);
+        Call(form, "ProcessCmdKey", new Message(), Keys.Down);
+        Assert.Equal(-80, box.Top);
+
+        C<SortControl>("sortControl1").cButtonEx_two.PerformClick();
+        Measure(irc);
+        var list = F<ListView>(irc, "printableListView1");
+        Assert.Single(list.Items);
+        list.Items[0].Selected = true;
+        Call(form, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+        Assert.Empty(list.Items);
+        Assert.Empty(box.rectList);
+    }
+}
