@@ -2825,6 +2825,7 @@ namespace VelleRia
         }
         private void cTabControl1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            cTabControl1.Invalidate();
             TransferDataToReportList(sender, e);
             if (isControlKeyDown)
             {
