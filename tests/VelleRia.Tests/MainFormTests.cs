@@ -410,4 +410,20 @@ public class MainFormTests : IrFileTest
         Assert.Empty(list.Items);
         Assert.Empty(box.rectList);
     }
+
+    [Fact]
+    public void VisibleImageFormShowsBothImagesAndHidesOnClose()
+    {
+        using (Bitmap visible = new Bitmap(64, 48), infrared = new Bitmap(64, 48))
+        using (var window = new VisibleImageForm(visible, infrared))
+        {
+            window.Show();
+            Application.DoEvents();
+            var control = F<VisibleLightControl>(window, "visibleLightControl1");
+            Assert.Equal(new object[] { visible, infrared }, new object[] { control.BackImage, control.MainImage });
+            Assert.True(new Rectangle(Point.Empty, window.ClientSize).Contains(control.Bounds));
+            Call(window, "pictureBox1_Click", null, EventArgs.Empty);
+            Assert.False(window.Visible || window.IsDisposed);
+        }
+    }
 }
