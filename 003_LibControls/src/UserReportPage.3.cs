@@ -680,8 +680,8 @@ namespace LibControls
         /// <returns></returns>
         private Image Tupian(string tupianName)
         {
-            string rel = abcsss + "\\Text";
-            string url = rel + "\\" + tupianName;
+            string rel = Path.Combine(abcsss, "Text");
+            string url = Path.Combine(rel, tupianName);
             if (File.Exists(url))
             {
                 Image img =Image.FromFile(url);

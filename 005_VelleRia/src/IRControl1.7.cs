@@ -118,7 +118,7 @@ namespace VelleRia
                 this.ChuangjianFile();
 
                 if (visualimagefilenamestring != "")
-                    bitmap1.Save(path + "\\" + visualimagefilenamestring);
+                    bitmap1.Save(Path.Combine(path, visualimagefilenamestring));
                 else
                 {
                     return;
