@@ -272,6 +272,18 @@ public class MainFormTests : IrFileTest
     }
 
     [Fact]
+    public void ReportPageExportsPdfAndRtfOfTheOpenFile()
+    {
+        Open(1, Camera("a.jpg"));
+        C<SortControl>("sortControl1").cButtonEx_3.PerformClick();
+        string pdf = Path.Combine(tmp, "r.pdf"), rtf = Path.Combine(tmp, "r.rtf");
+        Assert.True((bool)Call(Report(0), "PdfFileVersionTwo", pdf, false));
+        Assert.True((bool)Call(Report(0), "RtfFileVersionTwo", rtf, false));
+        Assert.Contains("\\pict", File.ReadAllText(rtf));
+        Assert.True(new FileInfo(pdf).Length > 1000);
+    }
+
+    [Fact]
     public void TabsCloseWithPromptFromMenuStepAndGroup()
     {
         Open(4, Camera("a.jpg"), Camera("b.jpg"), Camera("c.jpg"), Camera("d.jpg"));
