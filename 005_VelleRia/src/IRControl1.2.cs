@@ -486,7 +486,7 @@ namespace VelleRia
 
         /// <summary>
         /// Passes the unit to the image box. If an analysis is attached and the value is not null,
-        /// it also updates the numeric unit code and redraws the line graph title.
+        /// it also redraws the line graph title.
         /// </summary>
         public string TemperatureUnit
         {
@@ -497,7 +497,6 @@ namespace VelleRia
                 irImageBox1.TemperatureUnit = _temperatureUnit;
                 if (IrAnalyze != null && _temperatureUnit != null)
                 {
-                    IrAnalyze.TempUint = strunittoint(value);
                     this.LineGraph.YAxis.Title.Text = "Temp( " + _temperatureUnit + " )";
                     LineGraph.AxisChange();
                     LineGraphControl.Invalidate();

@@ -130,42 +130,49 @@ namespace VelleRia
                     case ConvertControl.AdjustSettingTool:                        
                         if (EqualTempMinTemp.Text != "")
                         {
-                            // Only the Minimum and Maximum bounds are converted here, not Value.
-                            // Converting the bounds keeps each field's allowed range in the new
-                            // unit.
+                            // The value is read before the bounds are converted, since a new
+                            // bound would clamp it, and is set once the range is in the new unit.
+                            float v = ConvertValue(_temperature, _oldTemperature, (float)EqualTempMinTemp.Value);
                             float min = (float)EqualTempMinTemp.Minimum;
                             float value = ConvertValue(_temperature, _oldTemperature, min);
                             EqualTempMinTemp.Minimum = (decimal)value;
                             float max = (float)EqualTempMinTemp.Maximum;
                             float value1 = ConvertValue(_temperature, _oldTemperature, max);
                             EqualTempMinTemp.Maximum = (decimal)value1;
+                            EqualTempMinTemp.Value = (decimal)v;
                         }
                         if (EqualTempMaxTemp.Text != "")
                         {
+                            float v = ConvertValue(_temperature, _oldTemperature, (float)EqualTempMaxTemp.Value);
                             float min2 = (float)EqualTempMaxTemp.Minimum;
                             float value2 = ConvertValue(_temperature, _oldTemperature, min2);
                             EqualTempMaxTemp.Minimum = (decimal)value2;
                             float max2 = (float)EqualTempMaxTemp.Maximum;
                             float value3 = ConvertValue(_temperature, _oldTemperature, max2);
                             EqualTempMaxTemp.Maximum = (decimal)value3;
+                            EqualTempMaxTemp.Value = (decimal)v;
                         }
                         if (RestrainedlyMinTemp.Text != "")
                         {
+                            float v = ConvertValue(_temperature, _oldTemperature, (float)RestrainedlyMinTemp.Value);
                             float min3 = (float)RestrainedlyMinTemp.Minimum;
                             float value4 = ConvertValue(_temperature, _oldTemperature, min3);
                             RestrainedlyMinTemp.Minimum = (decimal)value4;
                             float max3 = (float)RestrainedlyMinTemp.Maximum;
                             float value5 = ConvertValue(_temperature, _oldTemperature, max3);
                             RestrainedlyMinTemp.Maximum = (decimal)value5;
+                            RestrainedlyMinTemp.Value = (decimal)v;
                         }
                         if (RestrainedlyMaxTemp.Text != "")
                         {
+                            float v = ConvertValue(_temperature, _oldTemperature, (float)RestrainedlyMaxTemp.Value);
                             float min4 = (float)RestrainedlyMaxTemp.Minimum;
                             float value6 = ConvertValue(_temperature, _oldTemperature, min4);
                             RestrainedlyMaxTemp.Minimum = (decimal)value6;
                             float max4 = (float)RestrainedlyMaxTemp.Maximum;
                             float value7 = ConvertValue(_temperature, _oldTemperature, max4);
                             RestrainedlyMaxTemp.Maximum = (decimal)value7;
+                            RestrainedlyMaxTemp.Value = (decimal)v;
                         }
                         // These two fields hold the manual range itself, so their Value is
                         // converted.
