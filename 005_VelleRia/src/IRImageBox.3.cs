@@ -206,6 +206,20 @@ namespace VelleRia
 
         }
         /// <summary>
+        /// A copy of the line taken from control pixels to image pixels (toImage) or back with the
+        /// current zoom, so a saved line comes back at its image position in a box of any size.
+        /// Rounding makes the round trip return the same pixels.
+        /// </summary>
+        public LineStruct ZoomLine(LineStruct line, bool toImage)
+        {
+            double zoomX = toImage ? 1 / tempzoomX : tempzoomX, zoomY = toImage ? 1 / tempzoomY : tempzoomY;
+            line.startPoint = new Point((int)Math.Round(line.startPoint.X * zoomX), (int)Math.Round(line.startPoint.Y * zoomY));
+            line.endPoint = new Point((int)Math.Round(line.endPoint.X * zoomX), (int)Math.Round(line.endPoint.Y * zoomY));
+            line.maxPoint = new Point((int)Math.Round(line.maxPoint.X * zoomX), (int)Math.Round(line.maxPoint.Y * zoomY));
+            line.minPoint = new Point((int)Math.Round(line.minPoint.X * zoomX), (int)Math.Round(line.minPoint.Y * zoomY));
+            return line;
+        }
+        /// <summary>
         /// all line   all line  all line parameter adjust 
         /// </summary>
         public void UpdateParametersOfLineList()

@@ -56,11 +56,10 @@ namespace VelleRia
                     // 36.54 is shown as "36.5" and the suffix.
                     this.mouseTemp = temp.ToString("F1") + this._temperatureUnit;
                     this.Invalidate();
-                    return;
                 }
 
-            // This is reached only when a button other than the all-point pan is held, so the
-            // highlight and cursor logic below runs during drags as well.
+            // This is reached on hover and while a button other than the all-point pan is held,
+            // so the highlight and cursor logic below runs during drags as well.
             int i;
             // Hover tests are skipped while flagMouseDown is set, so a shape being dragged never
             // changes the selection partway through the drag.

@@ -457,14 +457,16 @@ namespace VelleRia
             //根据鼠标划过的地方更新柱状图表
             if (flagMouseUp && toolmode == CurveToolButtonStype.rectangle && selectedRectIndex != -1)
             {
-                // Screen coordinates are divided by the zoom factors to get image pixel
-                // coordinates. The min corner and the absolute size make the result independent of
-                // which way the rectangle was dragged.
-                selectedRectWidth = (int)(Math.Abs(currentRectEndPoint.X - currentRectStartPoint.X) / tempzoomX);
-                selectedRectHeight = (int)(Math.Abs(currentRectEndPoint.Y - currentRectStartPoint.Y) / tempzoomY);
-                selectedRectXPoint = (int)(Math.Min(currentRectEndPoint.X, currentRectStartPoint.X) / tempzoomX);
-                selectedRectYPoint = (int)(Math.Min(currentRectEndPoint.Y, currentRectStartPoint.Y) / tempzoomY);
-                GetFourCornerPointsOfNormalRect(currentRectStartPoint, currentRectEndPoint, out pos1, out pos2, out pos3, out pos4);
+                // The selected rectangle is stored in image pixels; its corners are taken to screen
+                // coordinates, which are divided by the zoom factors again below. The min corner and
+                // the absolute size make the result independent of which way it was dragged.
+                Point rectStartPoint = new Point((int)(rectList[selectedRectIndex].oneCorner.X * tempzoomX), (int)(rectList[selectedRectIndex].oneCorner.Y * tempzoomY));
+                Point rectEndPoint = new Point((int)(rectList[selectedRectIndex].threeCorner.X * tempzoomX), (int)(rectList[selectedRectIndex].threeCorner.Y * tempzoomY));
+                selectedRectWidth = (int)(Math.Abs(rectEndPoint.X - rectStartPoint.X) / tempzoomX);
+                selectedRectHeight = (int)(Math.Abs(rectEndPoint.Y - rectStartPoint.Y) / tempzoomY);
+                selectedRectXPoint = (int)(Math.Min(rectEndPoint.X, rectStartPoint.X) / tempzoomX);
+                selectedRectYPoint = (int)(Math.Min(rectEndPoint.Y, rectStartPoint.Y) / tempzoomY);
+                GetFourCornerPointsOfNormalRect(rectStartPoint, rectEndPoint, out pos1, out pos2, out pos3, out pos4);
                 Point[,] rectPointAray = GetAllPointsOfNormalRect(pos1, pos3);
                 float averageTemp;
                 GetMaxMinParametersOfNormalRect(rectPointAray, out maxTemp, out  minTemp, out averageTemp, out  maxPoint, out  minPoint);

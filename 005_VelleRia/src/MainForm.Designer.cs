@@ -668,7 +668,7 @@ namespace VelleRia
             userWare.lineSum = eachIR.irImageBox1.lineList.Count;
             for (int i = 0; i < eachIR.irImageBox1.lineList.Count; i++)
             {
-                userWare.Lines[i] = eachIR.irImageBox1.lineList[i];
+                userWare.Lines[i] = eachIR.irImageBox1.ZoomLine(eachIR.irImageBox1.lineList[i], true);
             }
 
             userWare.Rects = new IrMeter.RectStruct[10];
@@ -694,6 +694,10 @@ namespace VelleRia
                 irc.irImageBox1.lineList.Clear();
                 irc.irImageBox1.lineList.AddRange(usdata.Lines);
                 irc.irImageBox1.lineList.RemoveRange(usdata.lineSum, 10 - usdata.lineSum);
+                for (int i = 0; i < usdata.lineSum; i++)
+                {
+                    irc.irImageBox1.lineList[i] = irc.irImageBox1.ZoomLine(irc.irImageBox1.lineList[i], false);
+                }
 
                 irc.irImageBox1.rectList.Clear();
                 irc.irImageBox1.rectList.AddRange(usdata.Rects);
