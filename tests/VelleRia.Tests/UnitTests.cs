@@ -9,9 +9,9 @@ public class UnitTests : IrFileTest
     Form form;
     IRControl1 irc;
 
-    void Panel(TemperatureEnum t, string unit)
+    void Panel(TemperatureEnum t, string unit, string args = "")
     {
-        string path = Camera("a.ir", "-t 15:60");
+        string path = Camera("a.ir", "-t 15:60 " + args);
         var head = Open(path);
         form = new Form { Size = new Size(1200, 800) };
         irc = new IRControl1 { ImageFilePath = path, Dock = DockStyle.Fill };
@@ -56,5 +56,16 @@ public class UnitTests : IrFileTest
         Assert.Equal(139.8m, Value("RestrainedlyMinTemp"), 1);
         Assert.Equal(140m, Value("RestrainedlyMaxTemp"), 1);
         Assert.Equal(140m, Value("LevelSpanMaxAdjust"), 1);
+    }
+
+    [Fact]
+    public void RemarkButtonIsClearOfTheAnalysisTools()
+    {
+        Panel(TemperatureEnum.Celsius, "°C", "-m remark");
+        irc.PageMode = PageStype.CurvePage;
+        Application.DoEvents();
+        Control remark = F<Control>(irc, "buttonUser7");
+        Assert.True(remark.Visible);
+        Assert.False(remark.Bounds.IntersectsWith(F<Control>(irc, "curvetoolControl1").Bounds));
     }
 }
