@@ -218,6 +218,11 @@ namespace VelleRia
                         break;
                     case ConvertControl.DotView:
                         break;
+                    case ConvertControl.ColorTool:
+                        // All six bars take the converted range and isotherm bands, as after a
+                        // manual range change.
+                        setColorPictureBoxTemp((float)LevelSpanMaxAdjust.Value, (float)LevelSpanMinAdjust.Value);
+                        break;
                 }
             }
             // Emissivity and humidity are unit-free, so they are refreshed only in the WithTime

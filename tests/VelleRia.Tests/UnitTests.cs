@@ -44,7 +44,7 @@ public class UnitTests : IrFileTest
     }
 
     [Fact]
-    public void SwitchToFahrenheitConvertsIsothermValues()
+    public void SwitchToFahrenheitConvertsIsothermsAndColourBars()
     {
         Panel(TemperatureEnum.Celsius, "°C");
         irc.Temperature = TemperatureEnum.Fahrenheit;
@@ -52,10 +52,14 @@ public class UnitTests : IrFileTest
         irc.OldTemperature = TemperatureEnum.Celsius;
         irc.IsConverting = true;
         irc.ConvertTemperatureUnit(ConvertControl.AdjustSettingTool, ConvertTime.Runtime);
+        irc.ConvertTemperatureUnit(ConvertControl.ColorTool, ConvertTime.Runtime);
         irc.IsConverting = false;
         Assert.Equal(139.8m, Value("RestrainedlyMinTemp"), 1);
         Assert.Equal(140m, Value("RestrainedlyMaxTemp"), 1);
         Assert.Equal(140m, Value("LevelSpanMaxAdjust"), 1);
+        var bar = F<Colorpicturebox>(irc, "colorpicturebox4");
+        Assert.Equal("140.0°F", bar.MaxTemp);
+        Assert.Equal(139.8f, bar.DengWen2Min, 1);
     }
 
     [Fact]
