@@ -198,10 +198,10 @@ namespace LibControls
             Rectangle rect = e.Bounds;
             TabPagesGroupColorStyle color = e.Index < tabPagesList.Count ? tabPagesList[e.Index].color
                 : (e.Index == SelectedIndex ? TabPagesGroupColorStyle.Gray : TabPagesGroupColorStyle.Black);
-            Color back = color == TabPagesGroupColorStyle.Black ? CControlsStyle.color_Black
-                : color == TabPagesGroupColorStyle.Gray ? CControlsStyle.StyleMainColor(styleColor)
-                : groupColors[((int)color - (int)TabPagesGroupColorStyle.Red) % groupColors.Length];
             Color main = CControlsStyle.StyleMainColor(styleColor);
+            Color back = color == TabPagesGroupColorStyle.Black ? CControlsStyle.color_Black
+                : color == TabPagesGroupColorStyle.Gray ? main
+                : groupColors[((int)color - (int)TabPagesGroupColorStyle.Red) % groupColors.Length];
             using (SolidBrush brush = new SolidBrush(back))
             {
                 e.Graphics.FillRectangle(brush, rect);
