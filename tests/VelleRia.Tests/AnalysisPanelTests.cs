@@ -41,13 +41,6 @@ public class AnalysisPanelTests : IrFileTest
     string Cell(int row, int col) => Table.Items[row].SubItems[col].Text;
     static float Num(string s) => float.Parse(s.TrimEnd("°CFK%m ".ToCharArray()));
 
-    void Drag(int x1, int y1, int x2, int y2)
-    {
-        Mouse(Box, "Down", MouseButtons.Left, x1, y1);
-        Mouse(Box, "Move", MouseButtons.Left, x2, y2);
-        Mouse(Box, "Up", MouseButtons.Left, x2, y2);
-    }
-
     /// <summary>Box pixel of image pixel (x, y).</summary>
     Point At(int x, int y) => new Point((int)((x + 0.5) * Box.Width / 160), (int)((y + 0.5) * Box.Height / 120));
 
@@ -64,7 +57,7 @@ public class AnalysisPanelTests : IrFileTest
         foreach (int x in xs)
         {
             Point p = At(x, 60);
-            Drag(p.X, p.Y, p.X, p.Y);
+            Drag(Box, p.X, p.Y, p.X, p.Y);
         }
     }
 
@@ -148,7 +141,7 @@ public class AnalysisPanelTests : IrFileTest
 
         Tools.line.PerformClick();
         Point a = At(0, 2), b = At(159, 2);
-        Drag(a.X, a.Y, b.X, b.Y);
+        Drag(Box, a.X, a.Y, b.X, b.Y);
         Assert.Equal(new[] { "L1", "25.0°C", "30.0°C", "20.0°C" }, Enumerable.Range(0, 4).Select(i => Cell(0, i)));
         IPointList profile = C<ZedGraphControl>("LineGraphControl").GraphPane.CurveList[0].Points;
         Assert.Equal(160, profile.Count);
@@ -160,7 +153,7 @@ public class AnalysisPanelTests : IrFileTest
 
         Tools.rectangle.PerformClick();
         a = At(0, 0); b = At(39, 29);
-        Drag(a.X, a.Y, b.X, b.Y);
+        Drag(Box, a.X, a.Y, b.X, b.Y);
         Assert.Equal("R1", Cell(0, 0));
         Assert.Equal(22.4f, Num(Cell(0, 2)), 1);
         Assert.Equal(20.0f, Num(Cell(0, 3)), 1);
@@ -273,5 +266,58 @@ public class AnalysisPanelTests : IrFileTest
         Assert.Equal(20f, head.IRParaSetup.Env, 1);
         Assert.Equal(20f, head.IRParaSetup.Reflec, 1);
         Assert.Equal("104.0°F", Cell(0, 1));
+    }
+
+    [Fact]
+    public void FileOpenedInFahrenheitShowsItsRangeOnce()
+    {
+        Panel("-t 15:60", TemperatureEnum.Fahrenheit, "°F");
+        Assert.Equal(59m, C<NumericUpDown>("LevelSpanMinAdjust").Value, 1);
+        Assert.Equal(140m, C<NumericUpDown>("LevelSpanMaxAdjust").Value, 1);
+        Assert.Equal("59.0°F", C<Colorpicturebox>("colorpicturebox1").MinTemp);
+        Assert.Equal("140.0°F", C<Colorpicturebox>("colorpicturebox1").MaxTemp);
+    }
+
+    [Fact]
+    public void SwitchToFahrenheitConvertsIsothermsAndColourBars()
+    {
+        Panel("-t 15:60");
+        irc.Temperature = TemperatureEnum.Fahrenheit;
+        irc.TemperatureUnit = "°F";
+        irc.OldTemperature = TemperatureEnum.Celsius;
+        irc.IsConverting = true;
+        irc.ConvertTemperatureUnit(ConvertControl.AdjustSettingTool, ConvertTime.Runtime);
+        irc.ConvertTemperatureUnit(ConvertControl.ColorTool, ConvertTime.Runtime);
+        irc.IsConverting = false;
+        Assert.Equal(139.8m, C<NumericUpDown>("RestrainedlyMinTemp").Value, 1);
+        Assert.Equal(140m, C<NumericUpDown>("RestrainedlyMaxTemp").Value, 1);
+        Assert.Equal(140m, C<NumericUpDown>("LevelSpanMaxAdjust").Value, 1);
+        var bar = C<Colorpicturebox>("colorpicturebox4");
+        Assert.Equal("140.0°F", bar.MaxTemp);
+        Assert.Equal(139.8f, bar.DengWen2Min, 1);
+    }
+
+    [Fact]
+    public void RemarkButtonIsClearOfTheAnalysisTools()
+    {
+        Panel("-t 15:60 -m remark");
+        irc.PageMode = PageStype.CurvePage;
+        Application.DoEvents();
+        Control remark = C<Control>("buttonUser7");
+        Assert.True(remark.Visible);
+        Assert.False(remark.Bounds.IntersectsWith(C<Control>("curvetoolControl1").Bounds));
+    }
+
+    [Fact]
+    public void LineEndDraggedAloneResizesTheLine()
+    {
+        Panel();
+        Measure();
+        Tools.line.PerformClick();
+        Drag(Box, 10, 10, 120, 90);
+        Mouse(Box, "Move", MouseButtons.None, 120, 90);
+        Drag(Box, 120, 90, 200, 90);
+        IRImageBox box = (IRImageBox)Box;
+        Assert.Equal(new[] { new Point(10, 10), new Point(200, 90) }, new[] { box.lineList[0].startPoint, box.lineList[0].endPoint });
     }
 }

@@ -151,16 +151,11 @@ public class MainFormTests : IrFileTest
         var tool = F<curvetoolControl>(irc, "curvetoolControl1");
         var box = Box(irc);
         tool.point.PerformClick();
-        Mouse(box, "Down", MouseButtons.Left, 60, 50);
-        Mouse(box, "Up", MouseButtons.Left, 60, 50);
+        Drag(box, 60, 50, 60, 50);
         tool.line.PerformClick();
-        Mouse(box, "Down", MouseButtons.Left, 10, 10);
-        Mouse(box, "Move", MouseButtons.Left, 120, 90);
-        Mouse(box, "Up", MouseButtons.Left, 120, 90);
+        Drag(box, 10, 10, 120, 90);
         tool.rectangle.PerformClick();
-        Mouse(box, "Down", MouseButtons.Left, 150, 20);
-        Mouse(box, "Move", MouseButtons.Left, 220, 100);
-        Mouse(box, "Up", MouseButtons.Left, 220, 100);
+        Drag(box, 150, 20, 220, 100);
     }
 
     [Fact]
@@ -201,6 +196,12 @@ public class MainFormTests : IrFileTest
         Assert.Equal(2, Tabs.TabCount);
     }
 
+    /// <summary>The first line's ends in image pixels of a 320 x 240 file.</summary>
+    static PointF[] Ends(IRImageBox box) => new[] { box.lineList[0].startPoint, box.lineList[0].endPoint }
+        .Select(p => new PointF(p.X * 320f / box.Width, p.Y * 240f / box.Height)).ToArray();
+
+    static string Row(IRControl1 irc) => string.Join(",", F<ListView>(irc, "printableListView1").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+
     [Fact]
     public void SavedAnalysisReopensRestored()
     {
@@ -208,6 +209,9 @@ public class MainFormTests : IrFileTest
         var irc = Page(0);
         C<SortControl>("sortControl1").cButtonEx_two.PerformClick();
         Measure(irc);
+        string rectRow = Row(irc);
+        PointF[] ends = Ends(Box(irc));
+        int width = Box(irc).Width;
         F<ComboBox>(irc, "cColorComboBox2").SelectedIndex = 3;
         F<NumericUpDown>(irc, "emissNuneric").Value = 0.8m;
         string saved = Path.Combine(tmp, "saved.jpg");
@@ -221,6 +225,25 @@ public class MainFormTests : IrFileTest
         Assert.Equal(Box(irc).dotList[0].point, Box(re).dotList[0].point);
         Assert.Equal(3, F<ComboBox>(re, "cColorComboBox2").SelectedIndex);
         Assert.Equal(0.8m, F<NumericUpDown>(re, "emissNuneric").Value);
+        // The line comes back at its image position in the editor page's box of another size.
+        Assert.NotEqual(width, Box(re).Width);
+        PointF[] back = Ends(Box(re));
+        for (int i = 0; i < 2; i++)
+        {
+            Assert.InRange(back[i].X - ends[i].X, -1, 1);
+            Assert.InRange(back[i].Y - ends[i].Y, -1, 1);
+        }
+        // The restored rectangle, selected on the analysis page after a click with another tool,
+        // shows its saved row and the histogram of its own pixels.
+        C<SortControl>("sortControl1").cButtonEx_two.PerformClick();
+        var tool = F<curvetoolControl>(re, "curvetoolControl1");
+        tool.point.PerformClick();
+        Drag(Box(re), 30, 200, 30, 200);
+        tool.rectangle.PerformClick();
+        F<ListView>(re, "printableListView1").Items[0].Selected = true;
+        Assert.Equal(rectRow, Row(re));
+        IrMeter.RectStruct r = Box(re).rectList[0];
+        Assert.Equal((r.threeCorner.X - r.oneCorner.X) * (r.threeCorner.Y - r.oneCorner.Y), F<ZedGraph.ZedGraphControl>(re, "barGraphControl").GraphPane.CurveList.Sum(k => k[0].Y));
     }
 
     [Fact]

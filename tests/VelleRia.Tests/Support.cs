@@ -37,6 +37,14 @@ public abstract class IrFileTest : IDisposable
             .Invoke(c, new object[] { new MouseEventArgs(b, what == "Down" ? 1 : 0, x, y, 0) });
     }
 
+    /// <summary>A left-button drag from (x1, y1) to (x2, y2); the same point twice is a click.</summary>
+    protected static void Drag(Control c, int x1, int y1, int x2, int y2)
+    {
+        Mouse(c, "Down", MouseButtons.Left, x1, y1);
+        Mouse(c, "Move", MouseButtons.Left, x2, y2);
+        Mouse(c, "Up", MouseButtons.Left, x2, y2);
+    }
+
     protected static Bitmap Draw(Control c)
     {
         var bmp = new Bitmap(c.Width, c.Height);
