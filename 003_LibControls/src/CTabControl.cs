@@ -108,8 +108,22 @@ namespace LibControls
         {
             if (SelectedTab != null)
             {
-                TabPages.Remove(SelectedTab);
+                DeleteTable(SelectedIndex);
             }
+        }
+
+        /// <summary>
+        /// Closes page index. Mono's TabControl keeps SelectedIndex when the selected page goes and
+        /// never shows the page that moves into it, so a neighbour is selected first.
+        /// </summary>
+        public void DeleteTable(int index)
+        {
+            TabPage page = TabPages[index];
+            if (index == SelectedIndex)
+            {
+                SelectedIndex = index + 1 < TabCount ? index + 1 : index - 1;
+            }
+            TabPages.Remove(page);
         }
 
         public int GetCountOfGroupMemebers(int groupId)

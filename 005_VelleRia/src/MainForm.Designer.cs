@@ -2787,7 +2787,7 @@ namespace VelleRia
         {
             IrMeter.AnalyzeHead_ListVer.CloseAnalyzeHead(jubiIndex[index]);
             jubiIndex.RemoveAt(index);
-            cTabControl1.TabPages.RemoveAt(index);
+            cTabControl1.DeleteTable(index);
         }
 
         /// <summary>

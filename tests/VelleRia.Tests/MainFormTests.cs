@@ -336,6 +336,7 @@ public class MainFormTests : IrFileTest
         Assert.True(menu.Visible);
         Item(menu, 1);
         Assert.Equal(new[] { "d.jpg" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+        Assert.True(Page(0).Visible);
         Assert.Equal(new[] { F<uint>(Page(0), "jubing") }, Handles);
 
         F<ComboBox>(Page(0), "cColorComboBox2").SelectedIndex = 2;
