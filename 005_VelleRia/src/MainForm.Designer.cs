@@ -1827,9 +1827,9 @@ namespace VelleRia
 
                         _trp.StyleColor = StyleColor;
 
-                        _trp.VisualImages = ircTemp.visualImages;
-
                         ircTemp.Save_upadta_Image();
+
+                        _trp.VisualImages = ircTemp.visualImages;
                         if (_trp.pictureBox_logo.Image == null)
                         {
                             if (SetFromUrl()== "")
@@ -1864,6 +1864,7 @@ namespace VelleRia
                         _trp.LengthUnit = _lengthUnit;
                         _trp.Temperature = _temperature;
                         _trp.LengthSort = _length;
+                        _trp.deviceDesc = ircTemp.IRControlAnalyzeHead.getUserStr;
                         _trp.MaxImgTemperature = ircTemp.irImageBox1.TempCuv(ircTemp.irImageBox1.IRImage_MaxTemp, _temperature);
                         _trp.MinImgTemperature = ircTemp.irImageBox1.TempCuv(ircTemp.irImageBox1.IRImage_MinTemp, _temperature);
                         _trp.AverageTemperature = ircTemp.irImageBox1.TempCuv(ircTemp.irImageBox1.IRImage_AverageTemp, _temperature);

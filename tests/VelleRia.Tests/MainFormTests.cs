@@ -297,12 +297,17 @@ public class MainFormTests : IrFileTest
     [Fact]
     public void ReportPageExportsPdfAndRtfOfTheOpenFile()
     {
-        Open(1, Camera("a.jpg"));
+        string jpg = Path.Combine(tmp, "v.jpg");
+        using (var v = new Bitmap(160, 120)) v.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+        Open(1, Camera("a.jpg", "-m \"hot pipe\" -j " + jpg));
         C<SortControl>("sortControl1").cButtonEx_3.PerformClick();
         string pdf = Path.Combine(tmp, "r.pdf"), rtf = Path.Combine(tmp, "r.rtf");
         Assert.True((bool)Call(Report(0), "PdfFileVersionTwo", pdf, false));
         Assert.True((bool)Call(Report(0), "RtfFileVersionTwo", rtf, false));
+        // The first export from the report button holds the remark and the blended IR & VI picture.
         Assert.Contains("\\pict", File.ReadAllText(rtf));
+        Assert.Contains("hot pipe", File.ReadAllText(rtf));
+        Assert.Contains("IR image & VI image", File.ReadAllText(rtf));
         Assert.True(new FileInfo(pdf).Length > 1000);
     }
 
