@@ -438,19 +438,20 @@ namespace VelleRia
 		}
 
 		/// <summary>
-		/// Called on delete so ids above the removed one shift down by one. The loop visits
-		/// z-indices from the top down.
+		/// Called before a delete so ids and z-indices above the removed one shift down by one.
 		/// </summary>
 		private void UpdateRectListIdOnDeleteItem(ref List<RectStruct> originList, int selectedItem)
 		{
 			int zIndexOfSelItem = GetNormalRectZIndexById(selectedItem);
 			for (int i = originList.Count - 1; i >= 0; i--) {
-				int localid = GetNormalRectIdByZIndex(i);
-				if (localid > selectedItem) {
-					RectStruct localstruct = originList[i];
+				RectStruct localstruct = originList[i];
+				if (localstruct.id > selectedItem) {
 					localstruct.id = originList[i].id - 1;
-					originList[i] = localstruct;
 				}
+				if (localstruct.zIndex > zIndexOfSelItem) {
+					localstruct.zIndex = originList[i].zIndex - 1;
+				}
+				originList[i] = localstruct;
 			}
 		}
 

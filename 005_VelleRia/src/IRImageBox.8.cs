@@ -243,14 +243,8 @@ namespace VelleRia
             if (this.buttonState == analysisToolButtons.Rectangle || this.toolmode == curvetoolControl.CurveToolButtonStype.rectangle)
             {
 
+                this.UpdateRectListIdOnDeleteItem(ref this.rectList, selectItem);
                 this.rectList.RemoveAt(selectItem);
-
-                // After RemoveAt, Count equals selectItem only if the last rectangle was removed.
-                // In that case no later entries moved, so their ids need no renumbering.
-                if (selectItem != this.rectList.Count)
-                {
-                    this.UpdateRectListIdOnDeleteItem(ref this.rectList, selectItem);
-                }
 
                 //重画
                 this.Invalidate(true);

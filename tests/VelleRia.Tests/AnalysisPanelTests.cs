@@ -183,6 +183,27 @@ public class AnalysisPanelTests : IrFileTest
         Dialogs(() => MenuClick("cMenuStrips_table", "toolStripMenuItem_da"), f => f.DialogResult = DialogResult.Yes);
         Assert.Empty(Table.Items);
         Assert.Empty(F<System.Collections.Generic.List<PointStruct>>(Box, "dotList"));
+
+        Tools.rectangle.PerformClick();
+        for (int x = 0; x < 4; x++) Drag(Box, 20 + 120 * x, 20, 100 + 120 * x, 80);
+        foreach (int row in new[] { 1, 0, 2, 1 }) Row(row);
+        var rects = ((IRImageBox)Box).rectList;
+        var left = rects.Select(r => r.oneCorner.X).Where((x, i) => i != 1).ToArray();
+        MenuClick("cMenuStrips_table", "toolStripMenuItem_ds");
+        Assert.Equal(left, rects.Select(r => r.oneCorner.X));
+        foreach (int row in new[] { 0, 2, 1 })
+        {
+            Row(row);
+            Assert.Equal(new[] { 0, 1, 2 }, rects.Select(r => r.id));
+            Assert.Equal(2, rects[row].zIndex);
+            Assert.Equal(new[] { 0, 1, 2 }, rects.Select(r => r.zIndex).OrderBy(z => z));
+        }
+    }
+
+    void Row(int row)
+    {
+        Table.SelectedItems.Clear();
+        Table.Items[row].Selected = true;
     }
 
     [Fact]
