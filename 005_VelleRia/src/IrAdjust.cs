@@ -330,6 +330,8 @@ namespace VelleRia
                         statisticsStepNList = CalculateStepNList(statisticsStepZeroOneList);
 
                         // The zoom view starts as the full view and shares the same list objects.
+                        zoomOutRangeHistory.left = statisticsMinTemperature;
+                        zoomOutRangeHistory.right = statisticsMaxTemperature;
                         zoomOutStepNList = statisticsStepNList;
                         //统计出列表中统计的最大值
                         statisticsHighestNumber = CalculateStatisticsHighestNumber(statisticsStepNList);

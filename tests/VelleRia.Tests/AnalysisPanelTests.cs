@@ -131,6 +131,23 @@ public class AnalysisPanelTests : IrFileTest
     }
 
     [Fact]
+    public void HistogramZoomWindowTakesDraggedPartOfNewRange()
+    {
+        Panel();
+        C<NumericUpDown>("emissNuneric").Value = 0.5m;
+        C<NumericUpDown>("reflecNuneric").Value = 30m;
+        C<Button>("IRParaSetupOK").PerformClick();
+        var adj = C<IrAdjust>("irAdjust1");
+        MenuClick("cMenuStrips_ZoomOutWindow", "MenuItem_ZoomOutWindow");
+        Draw(adj).Dispose();
+        Drag(adj, 50, 100, 50 + (adj.Width - 80) / 2, 100);
+        Draw(adj).Dispose();
+        object range = F<object>(adj, "zoomOutRangeHistory");
+        Assert.Equal(adj.StatisticsMinTemperature, F<float>(range, "left"), 1);
+        Assert.Equal((adj.StatisticsMinTemperature + adj.StatisticsMaxTemperature) / 2, F<float>(range, "right"), 0);
+    }
+
+    [Fact]
     public void PointLineAndRectangleByMouse()
     {
         Panel();
