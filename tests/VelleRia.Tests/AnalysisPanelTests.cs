@@ -164,6 +164,12 @@ public class AnalysisPanelTests : IrFileTest
         Assert.Equal(160, profile.Count);
         Assert.InRange(profile[0].Y, 19.9, 20.1);
         Assert.InRange(profile[159].Y, 29.9, 30.1);
+        var graph = C<ZedGraphControl>("LineGraphControl");
+        Rectangle chart = Rectangle.Round(graph.GraphPane.Chart.Rect);
+        Scale x = graph.GraphPane.XAxis.Scale;
+        double width = x.Max - x.Min;
+        Drag(graph, chart.Left + 5, chart.Top + 5, chart.Left + chart.Width / 2, chart.Bottom - 5);
+        Assert.InRange(x.Max - x.Min, 0.3 * width, 0.7 * width);
         Table.Items[0].Selected = true;
         Assert.Equal(0.95m, C<NumericUpDown>("numericUpDownEx5").Value);
         Assert.Equal(1m, C<NumericUpDown>("numericUpDownEx2").Value);
