@@ -84,9 +84,6 @@ namespace ButtonUser
             this.buttonState = ButtonState.mouseDown;
             this.Invalidate();
             base.OnMouseDown(mevent);
-            // Raises Click on press as well as the base Button's own click on release, so one full
-            // click can fire Click twice.
-            this.OnClick(mevent);
         }
 
         protected override void OnMouseUp(MouseEventArgs mevent)

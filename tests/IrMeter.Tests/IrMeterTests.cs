@@ -177,19 +177,26 @@ public class IrMeterTests : IDisposable
             using (Graphics g = Graphics.FromImage(bmp)) OnPaint(new PaintEventArgs(g, ClientRectangle));
             return bmp;
         }
-        public void Press() { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); }
+        /// <summary>Left button down or up at (5, 5), sent as the window system sends it.</summary>
+        void Send(int msg) { var m = Message.Create(Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)(5 << 16 | 5)); WndProc(ref m); }
+        public void Press() { Send(0x201); }
+        public void Release() { Send(0x202); }
     }
 
     [Fact]
-    public void ButtonUserDrawsPressedImage()
+    public void ButtonUserDrawsPressedImageAndClicksOnce()
     {
         var pressed = new Bitmap(4, 4);
         using (Graphics g = Graphics.FromImage(pressed)) g.Clear(Color.Red);
         using (var b = new Button { Size = new Size(40, 20), ChickImage = pressed })
         {
+            int clicks = 0;
+            b.Click += (s, e) => clicks++;
             Assert.NotEqual(Color.Red.ToArgb(), b.Draw().GetPixel(20, 10).ToArgb());
             b.Press();
             Assert.Equal(Color.Red.ToArgb(), b.Draw().GetPixel(20, 10).ToArgb());
+            b.Release();
+            Assert.Equal(1, clicks);
         }
     }
 }
