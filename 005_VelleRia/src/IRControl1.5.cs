@@ -427,10 +427,9 @@ namespace VelleRia
 				cMenuStrips_bitmap.Hide();
 				Bitmap bitmap2 = new Bitmap(irImageBox1.Width, irImageBox1.Height);
 				irImageBox1.DrawToBitmap(bitmap2, irImageBox1.ClientRectangle);
-				// The clipboard keeps its own copy of the image, so the bitmap can be released
-				// here.
+				// The clipboard keeps the bitmap itself, not a copy: Mono hands it over only when
+				// another program asks for it, so it is not released here.
 				Clipboard.SetImage(bitmap2);
-				bitmap2.Dispose();
 				break;
 			}
 			case "toolStripMenuItem_changeLabelColor":

@@ -470,7 +470,6 @@ namespace VelleRia
                         Bitmap image = new Bitmap(irImageBox1.Width, irImageBox1.Height);
                         irImageBox1.DrawToBitmap(image, irImageBox1.ClientRectangle);
                         Clipboard.SetImage(image);
-                        image.Dispose();
                         return;
                     }
                 case "toolStripMenu_Print":
@@ -610,7 +609,6 @@ namespace VelleRia
                         Bitmap image = new Bitmap(VisualImageBox.Width, VisualImageBox.Height);
                         VisualImageBox.DrawToBitmap(image, VisualImageBox.ClientRectangle);
                         Clipboard.SetImage(image);
-                        image.Dispose();
                         return;
                     }
                 case "VisualImageContextMenu_SaveAs":

@@ -1474,7 +1474,6 @@ namespace VelleRia
             // size.
             this.DrawToBitmap(bitmap1, this.ClientRectangle);
             Clipboard.SetImage(bitmap1);
-            bitmap1.Dispose();
         }
 
         /// <summary>

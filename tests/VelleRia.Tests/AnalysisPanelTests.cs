@@ -259,6 +259,19 @@ public class AnalysisPanelTests : IrFileTest
     }
 
     [Fact]
+    public void CopiedImagesStayOnTheClipboard()
+    {
+        Panel();
+        foreach (var (menu, item) in new[] { ("cMenuStrips_bitmap", "toolStripMenuItem_copyImage"), ("cMenuStrips_Adjust", "toolStripMenu_Copy"),
+                                             ("cMenuStrips_visualImage", "VisualImageContextMenu_Copy"), ("cMenuStrips_ZoomOutWindow", "MenuItem_Copy") })
+        {
+            Clipboard.Clear();
+            MenuClick(menu, item);
+            Assert.True(Clipboard.ContainsImage(), item);
+        }
+    }
+
+    [Fact]
     public void SliderBlendsVisibleImageWithInfrared()
     {
         string jpg = Path.Combine(tmp, "v.jpg");
