@@ -631,30 +631,6 @@ namespace VelleRia
             decimal minExepctMaxValue = 0;
             decimal externMax = 0; 
             decimal externMIn = 0;
-            // The analysis works in Celsius, so the band values and control range limits are
-            // converted from the display unit first; for example 212 °F becomes 100 °C.
-            switch(_temperature)
-            {
-                case TemperatureEnum.Celsius:
-                    maxExceptMinValue = EqualTempMaxTemp.Value;
-                    minExepctMaxValue = EqualTempMinTemp.Value;
-                    externMax = EqualTempMaxTemp.Maximum;
-                    externMIn = EqualTempMinTemp.Minimum;
-                    break;
-                case TemperatureEnum.Fahrenheit:
-                    maxExceptMinValue = (EqualTempMaxTemp.Value - 32m) / 1.8m;
-                    minExepctMaxValue = (EqualTempMinTemp.Value - (decimal)32) / 1.8m;
-                    externMax = (EqualTempMaxTemp.Maximum - 32m) / 1.8m;
-                    externMIn = (EqualTempMinTemp.Minimum - (decimal)32) / 1.8m;
-                    break;
-                case TemperatureEnum.Kelvin:
-                    maxExceptMinValue = EqualTempMaxTemp.Value - (decimal)273.15;
-                    minExepctMaxValue = EqualTempMinTemp.Value - (decimal)273.15;
-                    externMax = EqualTempMaxTemp.Maximum - (decimal)273.15;
-                    externMIn = EqualTempMinTemp.Minimum - (decimal)273.15;
-                    break;
-            }
-
             try
             {
                 //等温区上下限
@@ -690,6 +666,30 @@ namespace VelleRia
                             return;
                         }
                     }
+                }
+
+                // The analysis works in Celsius, so the band values and control range limits are
+                // converted from the display unit after the sync above; for example 212 °F becomes 100 °C.
+                switch(_temperature)
+                {
+                    case TemperatureEnum.Celsius:
+                        maxExceptMinValue = EqualTempMaxTemp.Value;
+                        minExepctMaxValue = EqualTempMinTemp.Value;
+                        externMax = EqualTempMaxTemp.Maximum;
+                        externMIn = EqualTempMinTemp.Minimum;
+                        break;
+                    case TemperatureEnum.Fahrenheit:
+                        maxExceptMinValue = (EqualTempMaxTemp.Value - 32m) / 1.8m;
+                        minExepctMaxValue = (EqualTempMinTemp.Value - (decimal)32) / 1.8m;
+                        externMax = (EqualTempMaxTemp.Maximum - 32m) / 1.8m;
+                        externMIn = (EqualTempMinTemp.Minimum - (decimal)32) / 1.8m;
+                        break;
+                    case TemperatureEnum.Kelvin:
+                        maxExceptMinValue = EqualTempMaxTemp.Value - (decimal)273.15;
+                        minExepctMaxValue = EqualTempMinTemp.Value - (decimal)273.15;
+                        externMax = EqualTempMaxTemp.Maximum - (decimal)273.15;
+                        externMIn = EqualTempMinTemp.Minimum - (decimal)273.15;
+                        break;
                 }
 
                 // Index 2 bands from the threshold up to the range top, and index 0 from the range

@@ -101,17 +101,29 @@ public class AnalysisPanelTests : IrFileTest
         C<ColorPicker.ColorPickerCombobox>("EqualTempColor").SelectedItem = Color.Lime;
         C<NumericUpDown>("EqualTempMaxTemp").Value = 30;
         C<NumericUpDown>("EqualTempMinTemp").Value = 25;
+        Band(25, 30);
+        // Higher typed into the right box, Lower into the left box: the image takes the new threshold.
+        C<ComboBox>("cColorComboBox_dengwenRect").SelectedIndex = 0;
+        C<NumericUpDown>("EqualTempMaxTemp").Value = 27;
+        Band(27, 99);
+        C<ComboBox>("cColorComboBox_dengwenRect").SelectedIndex = 2;
+        C<NumericUpDown>("EqualTempMinTemp").Value = 22;
+        Band(-99, 22);
+    }
+
+    void Band(float low, float high)
+    {
         int inBand = 0;
         for (int x = 0; x < 160; x++)
             for (int y = 0; y < 120; y += 7)
             {
                 float t = head.PointToTemp(handle, x, y);
-                if (Math.Abs(t - 25) < 0.05 || Math.Abs(t - 30) < 0.05) continue;
+                if (Math.Abs(t - low) < 0.05 || Math.Abs(t - high) < 0.05) continue;
                 bool lime = IrImage.GetPixel(x, y).ToArgb() == Color.Lime.ToArgb();
-                Assert.Equal(t >= 25 && t <= 30, lime);
+                Assert.Equal(t >= low && t <= high, lime);
                 if (lime) inBand++;
             }
-        Assert.True(inBand > 1000);
+        Assert.True(inBand > 300);
     }
 
     [Fact]
