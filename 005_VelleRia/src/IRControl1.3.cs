@@ -506,6 +506,11 @@ namespace VelleRia
                 maxTemp = ConvertCelsiusForDisplay(maxTemp);
                 minTemp = ConvertCelsiusForDisplay(minTemp);
                 setColorPictureBoxTemp(maxTemp, minTemp);//对maxtemp,mintemp进行赋值
+                // As after OK: the image, the histogram and the level/span and band boxes follow.
+                this.updataImage();
+                irAdjust1.unitText = _temperatureUnit;
+                irAdjust1.analyzehead = IrAnalyze;
+                this.setmaxandminnum(maxTemp, minTemp, true);
             }
             this.printableListView1_SelectedIndexChanged(printableListView1, e);//初始化值
         }

@@ -136,6 +136,10 @@ public class AnalysisPanelTests : IrFileTest
         C<NumericUpDown>("emissNuneric").Value = 0.5m;
         C<Button>("IRParaSetupOK").PerformClick();
         Assert.True(Num(Cell(0, 1)) > 45);
+        C<Button>("IRParaSetupCancel").PerformClick();
+        Assert.Equal("40.0°C", Cell(0, 1));
+        Assert.Equal(new[] { 20m, 40m, 20m }, new[] { "LevelSpanMinAdjust", "LevelSpanMaxAdjust", "EqualTempMinTemp" }.Select(n => Math.Round(C<NumericUpDown>(n).Value, 1)));
+        Assert.Equal(20f, C<IrAdjust>("irAdjust1").StatisticsMinTemperature, 0);
         C<CheckBox>("HandCheckBoxAdjust").Checked = true;
         C<NumericUpDown>("emissNuneric").Value = 0.95m;
         C<Button>("IRParaSetupOK").PerformClick();
