@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.Win32;
@@ -707,7 +708,7 @@ namespace VelleRia
             {
                 // The visible box is captured first, then copied into a new bitmap offset by the
                 // box's pan point, so the saved file matches what is on screen. The file format
-                // follows the extension of the chosen name.
+                // follows the chosen filter: 1 is JPEG, 2 is BMP and 3 is PNG.
                 Bitmap bt = new Bitmap(VisualImageBox.Width, VisualImageBox.Height);
 
                 VisualImageBox.DrawToBitmap(bt, VisualImageBox.ClientRectangle);
@@ -719,7 +720,7 @@ namespace VelleRia
 
                 Rectangle rect = new Rectangle(VisualImageBox.getRectPoint().X, VisualImageBox.getRectPoint().Y, VisualImageBox.Width, VisualImageBox.Height);
                 g.DrawImage(bt, destRect, rect, GraphicsUnit.Pixel);
-                newimage.Save(saveFileDialog1.FileName);
+                newimage.Save(saveFileDialog1.FileName, new[] { ImageFormat.Jpeg, ImageFormat.Bmp, ImageFormat.Png }[saveFileDialog1.FilterIndex - 1]);
             }
         }
         /// <summary>

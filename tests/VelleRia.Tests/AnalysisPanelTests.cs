@@ -307,6 +307,9 @@ public class AnalysisPanelTests : IrFileTest
         Assert.True(centre(1).R > 250);
         Assert.InRange(centre(128).R, 110, 145);
         Assert.True(centre(255).R < 5 && centre(255).B > 240);
+        string saved = Path.Combine(tmp, "saved.jpg");
+        Dialogs(() => C<Button>("ButtonSave_VisualImage").PerformClick(), Files(saved));
+        Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(saved).Take(2));
     }
 
     [Fact]

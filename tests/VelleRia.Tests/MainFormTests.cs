@@ -20,7 +20,6 @@ using Xunit;
 /// </summary>
 public class MainFormTests : IrFileTest
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
     readonly MainForm form;
 
     public MainFormTests()
@@ -37,27 +36,6 @@ public class MainFormTests : IrFileTest
         base.Dispose();
     }
 
-    static object Call(object o, string name, params object[] args)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            var m = t.GetMethod(name, Any | BindingFlags.DeclaredOnly);
-            if (m != null) return m.Invoke(o, args);
-        }
-        throw new MissingMethodException(name);
-    }
-
-    /// <summary>A private field, looked up in the base types too.</summary>
-    static T G<T>(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            var f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-            if (f != null) return (T)f.GetValue(o);
-        }
-        throw new MissingFieldException(name);
-    }
-
     T C<T>(string name) => F<T>(form, name);
     CTabControl Tabs => C<CTabControl>("cTabControl1");
     IRControl1 Page(int i) => Tabs.TabPages[i].Controls.OfType<IRControl1>().First();
@@ -66,78 +44,6 @@ public class MainFormTests : IrFileTest
     List<uint> Handles => C<List<uint>>("jubiIndex");
     void Click(string button) => Call(form, "OpenFile_Click", C<Control>(button), EventArgs.Empty);
     static void Item(ToolStrip menu, int i) => Call(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[i]));
-
-    static void Pump(Func<bool> until)
-    {
-        var sw = Stopwatch.StartNew();
-        while (!until() && sw.ElapsedMilliseconds < 30000)
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(10);
-        }
-        Assert.True(until());
-    }
-
-    /// <summary>Runs act while a timer answers, in order, the modal dialogs it opens.</summary>
-    static void Dialogs(Action act, params Func<Form, bool>[] answers)
-    {
-        var queue = new Queue<Func<Form, bool>>(answers);
-        var done = new HashSet<Form>();
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                if (f.Modal && !done.Contains(f) && queue.Count > 0 && queue.Peek()(f))
-                {
-                    done.Add(f);
-                    queue.Dequeue();
-                }
-        };
-        timer.Start();
-        try { act(); Pump(() => queue.Count == 0); }
-        finally { timer.Stop(); }
-    }
-
-    /// <summary>Answers a file dialog with these paths (Mono's dialog must settle before it closes).</summary>
-    static Func<Form, bool> Files(params string[] paths)
-    {
-        var wait = Stopwatch.StartNew();
-        return f =>
-        {
-            var fd = f.GetType().Name == "DialogForm" ? G<object>(f, "owner") as FileDialog : null;
-            if (fd == null || wait.ElapsedMilliseconds < 1500) return false;
-            G<ComboBox>(fd, "fileNameComboBox").Text = string.Join(" ", paths.Select(p => "\"" + p + "\""));
-            Call(fd, "OnClickOpenSaveButton", null, EventArgs.Empty);
-            return true;
-        };
-    }
-
-    /// <summary>Cancels the next modal dialog (after the same settling time).</summary>
-    static Func<Form, bool> Cancel()
-    {
-        var wait = Stopwatch.StartNew();
-        return f =>
-        {
-            if (wait.ElapsedMilliseconds < 1500) return false;
-            f.DialogResult = DialogResult.Cancel;
-            return true;
-        };
-    }
-
-    static Func<Form, bool> Msg(DialogResult r, List<string> texts = null) => f =>
-    {
-        if (f.GetType().Name != "MessageBoxForm") return false;
-        texts?.Add(F<string>(f, "msgbox_text"));
-        f.DialogResult = r;
-        return true;
-    };
-
-    static Func<Form, bool> Dialog<T>(Action<T> answer) where T : Form => f =>
-    {
-        if (!(f is T)) return false;
-        answer((T)f);
-        return true;
-    };
 
     void Open(int tabs, params string[] paths)
     {
