@@ -207,6 +207,11 @@ namespace VelleRia
                 this.printableListView1.Columns[7].Text = "";
                 this.printableListView1.Columns[8].Text = "";
             }
+            // The table then takes the headers of the measurements it shows, as the image box sets
+            // them per tool; the tool in use is kept.
+            curvetoolControl.CurveToolButtonStype toolMode = irImageBox1.ToolMode;
+            irImageBox1.ToolMode = irImageBox1.ButtonState == analysisToolButtons.Line ? curvetoolControl.CurveToolButtonStype.line : irImageBox1.ButtonState == analysisToolButtons.Rectangle ? curvetoolControl.CurveToolButtonStype.rectangle : curvetoolControl.CurveToolButtonStype.point;
+            irImageBox1.ToolMode = toolMode;
             if (this.cColorComboBox1.Items.Count == 8)
             {
                 this.cColorComboBox1.Items[0] = LangSub.thisLangString("irControl_IRON");

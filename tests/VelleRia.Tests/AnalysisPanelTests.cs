@@ -200,6 +200,10 @@ public class AnalysisPanelTests : IrFileTest
         Assert.Equal(5, bars.Length);
         Assert.All(bars, n => Assert.InRange(n, 150, 300));
         Assert.InRange(bars.Sum(), 1000, 1200);
+        Func<string[]> heads = () => Table.Columns.Cast<ColumnHeader>().Select(h => h.Text).ToArray();
+        string[] rectHeads = heads();
+        irc.initLang();
+        Assert.Equal(rectHeads, heads());
     }
 
     void MenuClick(string menu, string item)
