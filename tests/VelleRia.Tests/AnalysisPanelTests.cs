@@ -223,7 +223,7 @@ public class AnalysisPanelTests : IrFileTest
         MenuClick("cMenuStrips_table", "toolStripMenuItem_ds");
         Assert.Equal(new[] { "P1=20.6°C", "P2=29.4°C" }, Table.Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text));
         Assert.Equal(2, F<System.Collections.Generic.List<PointStruct>>(Box, "dotList").Count);
-        Dialogs(() => MenuClick("cMenuStrips_table", "toolStripMenuItem_da"), f => f.DialogResult = DialogResult.Yes);
+        Dialogs(() => MenuClick("cMenuStrips_table", "toolStripMenuItem_da"), Msg(DialogResult.Yes));
         Assert.Empty(Table.Items);
         Assert.Empty(F<System.Collections.Generic.List<PointStruct>>(Box, "dotList"));
 
@@ -322,12 +322,12 @@ public class AnalysisPanelTests : IrFileTest
         Panel("-m \"hot pipe\" -w 0.1");
         Measure();
         string remark = null, sound = null;
-        Dialogs(() => C<Button>("buttonUser7").PerformClick(), f => { remark = f.Text + ":" + f.Controls[0].Text; f.Close(); });
+        Dialogs(() => C<Button>("buttonUser7").PerformClick(), Dialog<FormIRRemark>(f => { remark = f.Text + ":" + f.Controls[0].Text; f.Close(); }));
         Assert.Equal("a.ir:hot pipe", remark);
         string wav = Path.Combine(Application.StartupPath, "temp.wav");
         try
         {
-            Dialogs(() => F<Button>(Tools, "sound").PerformClick(), f => { sound = f.Text + ":" + f.Controls[0].Text; f.Close(); });
+            Dialogs(() => F<Button>(Tools, "sound").PerformClick(), Dialog<PlaySoundForm>(f => { sound = f.Text + ":" + f.Controls[0].Text; f.Close(); }));
             Assert.Equal("Play sound:a.ir", sound);
             Assert.Equal(head.audioFile, File.ReadAllBytes(wav));
         }

@@ -59,22 +59,6 @@ public abstract class IrFileTest : IDisposable
     protected static T F<T>(object o, string name) =>
         (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 
-    /// <summary>Runs open, answering every modal window it shows with answer.</summary>
-    protected static void Dialogs(Action open, Action<Form> answer)
-    {
-        var seen = new System.Collections.Generic.List<Form>();
-        using (var t = new Timer { Interval = 100 })
-        {
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                    if (f.Modal && !seen.Contains(f)) { seen.Add(f); answer(f); }
-            };
-            t.Start();
-            open();
-        }
-    }
-
     protected static object Call(object o, string name, params object[] args)
     {
         for (Type t = o.GetType(); t != null; t = t.BaseType)
