@@ -576,10 +576,9 @@ namespace VelleRia
                     }
                 case "toolStripMenu_Close":
                     {
-                        // Owner_TabPage must be a TabControl. The tab removed is whichever one is
-                        // currently selected in it.
-                        TabControl Openparent = (TabControl)this.Owner_TabPage;
-                        Openparent.TabPages.Remove(Openparent.SelectedTab);
+                        // The tab closed is whichever one is currently selected in Owner_TabPage;
+                        // the main window also releases its analysis handle.
+                        ((MainForm)FindForm()).closeTabPage(this.Owner_TabPage.SelectedIndex);
                         return;
                     }
             }

@@ -2034,6 +2034,7 @@ namespace VelleRia
                                     _rs_thispoint.InitailIRImage = _leftTempirc.initialIRImage;
                                     _rs_thispoint.SecondIRImage = _leftTempirc.irImageBox1.GetMinMaxTemperatureImage(_leftTempirc.irimage);
                                     _rs_thispoint.VisualImage = _leftTempirc.visualimage;
+                                    _leftTempirc.Save_upadta_Image();
 
                                     _leftTempirc.curvetoolControl1.buttonUser1_Click(_leftTempirc.curvetoolControl1.buttonUser_all, null);
                                     _leftTempirc.irImageBox1.Invalidate(true);
@@ -2784,7 +2785,7 @@ namespace VelleRia
         /// <summary>
         /// 关闭一个页面，同时释放它的分析句柄
         /// </summary>
-        private void closeTabPage(int index)
+        internal void closeTabPage(int index)
         {
             IrMeter.AnalyzeHead_ListVer.CloseAnalyzeHead(jubiIndex[index]);
             jubiIndex.RemoveAt(index);

@@ -237,8 +237,13 @@ public class MainFormTests : IrFileTest
         Call(form, "MainForm_KeyUp", form, new KeyEventArgs(Keys.ShiftKey));
         Assert.Equal(0, Tabs.SelectedIndex);
         Assert.True(Tabs.TabPagesList[0].isGrouped && Tabs.TabPagesList[1].isGrouped && !Tabs.TabPagesList[2].isGrouped);
+        string text = Path.Combine(Application.StartupPath, "Text"), rtf = Path.Combine(tmp, "g.rtf");
+        if (Directory.Exists(text)) Directory.Delete(text, true);
         C<SortControl>("sortControl1").cButtonEx_3.PerformClick();
         Assert.Equal(2, Report(0).ReportList.Count);
+        // Each member of the group gets its own IR & VI picture in the grouped report.
+        Assert.True((bool)Call(Report(0), "RtfFileVersionTwo", rtf, true));
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(rtf), "IR image & VI image").Count);
         C<SortControl>("sortControl1").cButtonEx_one.PerformClick();
 
         var menu = C<CMenuStrips>("cMenuStrips1");
@@ -301,6 +306,15 @@ public class MainFormTests : IrFileTest
         Item(menu, 4);
         Assert.Equal(new[] { "a.jpg" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
         Assert.Equal(new[] { F<uint>(Page(0), "jubing") }, Handles);
+
+        // The adjustment page's own image menu closes the selected tab the same way.
+        Open(2, Camera("c.jpg"));
+        Tabs.SelectedIndex = 0;
+        var adjust = F<CMenuStrips>(Page(0), "cMenuStrips_Adjust");
+        Item(adjust, adjust.Items.Count - 1);
+        Assert.Equal(new[] { "c.jpg" }, Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+        Assert.Equal(new[] { F<uint>(Page(0), "jubing") }, Handles);
+        Assert.True(Page(0).Visible);
     }
 
     [Fact]
