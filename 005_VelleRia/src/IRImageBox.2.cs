@@ -392,7 +392,7 @@ namespace VelleRia
 			// This point's own emissivity, environment, reflected temperature, humidity and
 			// distance are written into the analyzer's setup before its temperature is read, so
 			// each point is measured with its own settings.
-			AnalyzeHead_ListVer analyzeHead_ListVer = this.irAnalyze;
+			IR160struct._IR_Para_Setup savedSetup = this.irAnalyze.IRParaSetup;
 			IR160struct._IR_Para_Setup iR_Para_Setup = this.irAnalyze.IRParaSetup;
 			iR_Para_Setup.Emiss = pointStruct.emiss;
 			iR_Para_Setup.Env = pointStruct.envTemp;
@@ -402,7 +402,7 @@ namespace VelleRia
 			this.irAnalyze.IRParaSetup = iR_Para_Setup;
 			pointStruct.temperature = this.irAnalyze.PointToTemp(this.juBingIndex, pointStruct.point.X, pointStruct.point.Y);
 			this.dotList[selectedDotIndex] = pointStruct;
-			this.irAnalyze = analyzeHead_ListVer;
+			this.irAnalyze.IRParaSetup = savedSetup;
 		}
 
 		/// <summary>
@@ -914,7 +914,7 @@ namespace VelleRia
 			float num3;
 			Point point;
 			Point point2;
-			AnalyzeHead_ListVer analyzeHead_ListVer;
+			IR160struct._IR_Para_Setup savedSetup;
 			IR160struct._IR_Para_Setup iR_Para_Setup;
 			switch (e)
 			{
@@ -923,7 +923,7 @@ namespace VelleRia
 				value.endPoint.X = value.endPoint.X;
 				value.endPoint.Y = value.endPoint.Y;
 				list = this.GetAllPointsOfSingleLine(value.startPoint, value.endPoint);
-				analyzeHead_ListVer = this.irAnalyze;
+				savedSetup = this.irAnalyze.IRParaSetup;
 				iR_Para_Setup = this.irAnalyze.IRParaSetup;
 				iR_Para_Setup.Env = value.envTemp;
 				iR_Para_Setup.Emiss = value.emiss;
@@ -934,7 +934,7 @@ namespace VelleRia
 				// single points.
 				this.irAnalyze.IRParaSetup = iR_Para_Setup;
 				this.GetTemperatureOfSingleLine(list, out num, out num2, out num3, out point, out point2);
-				this.irAnalyze = analyzeHead_ListVer;
+				this.irAnalyze.IRParaSetup = savedSetup;
 				value.startPoint.X = value.startPoint.X;
 				value.startPoint.Y = value.startPoint.Y;
 				// The end that did not move is reloaded from the stored line, so only the dragged
@@ -956,7 +956,7 @@ namespace VelleRia
 				value.startPoint.X = value.startPoint.X;
 				value.startPoint.Y = value.startPoint.Y;
 				list = this.GetAllPointsOfSingleLine(value.startPoint, value.endPoint);
-				analyzeHead_ListVer = this.irAnalyze;
+				savedSetup = this.irAnalyze.IRParaSetup;
 				iR_Para_Setup = this.irAnalyze.IRParaSetup;
 				iR_Para_Setup.Env = value.envTemp;
 				iR_Para_Setup.Emiss = value.emiss;
@@ -965,7 +965,7 @@ namespace VelleRia
 				iR_Para_Setup.Humid = value.humid;
 				this.irAnalyze.IRParaSetup = iR_Para_Setup;
 				this.GetTemperatureOfSingleLine(list, out num, out num2, out num3, out point, out point2);
-				this.irAnalyze = analyzeHead_ListVer;
+				this.irAnalyze.IRParaSetup = savedSetup;
 				value.startPoint = this.lineList[idOfLine].startPoint;
 				value.endPoint.X = value.endPoint.X;
 				value.endPoint.Y = value.endPoint.Y;

@@ -91,7 +91,7 @@ namespace VelleRia
             Point MaxPointOfLine, MinPointOfLine;
             // 1. 获取局部参数
             // 2.1 缓存
-            AnalyzeHead_ListVer irTempTemp = irAnalyze;
+            IR160struct._IR_Para_Setup irTempTemp = irAnalyze.IRParaSetup;
             // IRParaSetup is read into a local, edited and assigned back as a whole, since it is a
             // struct reached through a property.
             IR160struct._IR_Para_Setup irTemp = irAnalyze.IRParaSetup;
@@ -103,12 +103,12 @@ namespace VelleRia
             irAnalyze.IRParaSetup = irTemp;
 
             // This call must come after the per-line settings are set and before the saved
-            // irAnalyze reference is put back. Swapping these steps would measure the line with
+            // settings are put back. Swapping these steps would measure the line with
             // the wrong parameters.
             GetTemperatureOfSingleLine(PItemList,
                 out MaxTemparatureInLine, out MinTempaetureInLine, out AverageTempInLine, out MaxPointOfLine, out MinPointOfLine);
             // 2.2 缓存
-            irAnalyze = irTempTemp;
+            irAnalyze.IRParaSetup = irTempTemp;
 
             // The points and temperatures are written back together, so the drawn max/min markers
             // always match the sampled position.
@@ -656,6 +656,24 @@ namespace VelleRia
             }
         }
         /// <summary>
+        /// Loads a mark's own emissivity, ambient, reflected temperature, humidity and distance into
+        /// irAnalyze, as the point and line movers do, and returns the settings it held before, to
+        /// be put back after sampling.
+        /// </summary>
+        private IR160struct._IR_Para_Setup LoadOwnSettings(float emiss, float env, float reflec, float humid, float dist)
+        {
+            IR160struct._IR_Para_Setup saved = irAnalyze.IRParaSetup;
+            IR160struct._IR_Para_Setup own = saved;
+            own.Emiss = emiss;
+            own.Env = env;
+            own.Reflec = reflec;
+            own.Humid = humid;
+            own.Dist = dist;
+            irAnalyze.IRParaSetup = own;
+            return saved;
+        }
+
+        /// <summary>
         /// The offsets and MovingRect are both in screen pixels, so the temperature scan samples
         /// the moved area through the zoom division in GetMaxMinParametersOfNormalRect.
         /// </summary>
@@ -684,7 +702,9 @@ namespace VelleRia
             Point[,] AllPointsInRect = GetAllPointsOfNormalRect(temp_oneCornerPoint, temp_threeCornerPoint);
             float MaxTemparature, MinTempaetureInLine, AverageTemp;
             Point Point_MaxTemparature, Point_MinTempaeture;
+            IR160struct._IR_Para_Setup savedSetup = LoadOwnSettings(MovingRect.emiss, MovingRect.envTemp, MovingRect.reflecTemp, MovingRect.humid, MovingRect.dist);
             GetMaxMinParametersOfNormalRect(AllPointsInRect, out MaxTemparature, out MinTempaetureInLine, out AverageTemp, out Point_MaxTemparature, out Point_MinTempaeture);
+            irAnalyze.IRParaSetup = savedSetup;
 
 
             // 3. 赋值－> Rect

@@ -909,8 +909,11 @@ namespace VelleRia
                 pointListOfOneLine = GetAllPointsOfSingleLine(startPointOfOneLine, endPointOfOneLine);
                 #endregion  
 
+                LineStruct line = lineList[listViewSelectIndex];
+                IR160struct._IR_Para_Setup savedSetup = LoadOwnSettings(line.emiss, line.envTemp, line.reflecTemp, line.humid, line.dist);
                 tempOfEachPointofOneLine = GetTemperatureOfSingleLine(pointListOfOneLine, out maxTemperatureOfOneLine,
                                             out minTemperatureOfOneLine, out aveTemperatureOfOneLine, out maxPointOfOneLine, out minPointOfOneLine);
+                irAnalyze.IRParaSetup = savedSetup;
                 #region 数据列表温度类型
                 // 获取温度
                 for (int i = 0; i < tempOfEachPointofOneLine.Count; i++)

@@ -209,7 +209,9 @@ namespace VelleRia
                     Point maxPoint, minPoint;
 
                     List<Point> tempList = GetAllPointsOfSingleLine(MoveStartPoint, MoveEndPoint);
+                    IR160struct._IR_Para_Setup savedSetup = LoadOwnSettings(MovingLine.emiss, MovingLine.envTemp, MovingLine.reflecTemp, MovingLine.humid, MovingLine.dist);
                     List<float> listTemperature = GetTemperatureOfSingleLine(tempList, out averangeTemperature, out minTemperature, out maxTemperature, out maxPoint, out minPoint);
+                    irAnalyze.IRParaSetup = savedSetup;
                     for (int i = 0; i < listTemperature.Count; i++)
                     {
                         // Profile values are converted with TempCuv so the graph matches the unit
@@ -567,6 +569,8 @@ namespace VelleRia
                 // Every image pixel inside the selected rectangle is counted into exactly one of
                 // the five bands. A zero width or height counts nothing, and all bars are then
                 // zero.
+                RectStruct rect = rectList[selectedRectIndex];
+                IR160struct._IR_Para_Setup savedSetup = LoadOwnSettings(rect.emiss, rect.envTemp, rect.reflecTemp, rect.humid, rect.dist);
                 for (int i = 0; i < selectedRectWidth; i++)
                 {
                     for (int j = 0; j < selectedRectHeight; j++)
@@ -623,6 +627,7 @@ namespace VelleRia
                         }
                     }
                 }
+                irAnalyze.IRParaSetup = savedSetup;
                 // Bar i sits at x = i, so the bars line up with the five axis labels in
                 // _xAxisLabels.
                 bar1.AddPoint(0.0f, t1Index);

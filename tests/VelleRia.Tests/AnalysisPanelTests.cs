@@ -400,4 +400,59 @@ public class AnalysisPanelTests : IrFileTest
         IRImageBox box = (IRImageBox)Box;
         Assert.Equal(new[] { new Point(10, 10), new Point(200, 90) }, new[] { box.lineList[0].startPoint, box.lineList[0].endPoint });
     }
+
+    /// <summary>The object parameters panel's emissivity, applied to the selected row.</summary>
+    void OwnEmissivity(int row, decimal e)
+    {
+        Row(row);
+        C<NumericUpDown>("numericUpDownEx5").Value = e;
+        C<Button>("buttonUser_save").PerformClick();
+    }
+
+    /// <summary>A drag with the select tool, the mouse first hovering where it is pressed.</summary>
+    void SelectDrag(Point from, Point to)
+    {
+        Tools.select.PerformClick();
+        Mouse(Box, "Move", MouseButtons.None, from.X, from.Y);
+        Drag(Box, from.X, from.Y, to.X, to.Y);
+    }
+
+    [Fact]
+    public void MarksWithTheirOwnParametersAreMovedAndGraphedWithThem()
+    {
+        Panel();
+        Measure();
+        var box = (IRImageBox)Box;
+        Dots(10);
+        OwnEmissivity(0, 0.5m);
+        SelectDrag(At(10, 60), At(14, 60));
+        Dots(80);
+        Assert.Equal("40.0°C", Cell(1, 1));
+
+        // A line at emissivity 0.5 is graphed with it, and its moves leave the global 0.95 in place.
+        Tools.line.PerformClick();
+        Point a = At(0, 2), b = At(100, 2);
+        Drag(Box, a.X, a.Y, b.X, b.Y);
+        OwnEmissivity(0, 0.5m);
+        IPointList profile = C<ZedGraphControl>("LineGraphControl").GraphPane.CurveList[0].Points;
+        Assert.Equal(Num(Cell(0, 2)), Enumerable.Range(0, profile.Count).Max(i => profile[i].Y), 1);
+        SelectDrag(At(50, 2), At(50, 10));
+        Assert.Equal(0.95f, head.IRParaSetup.Emiss, 2);
+        Assert.Equal(Num(Cell(0, 2)), Enumerable.Range(0, profile.Count).Max(i => profile[i].Y), 1);
+        foreach (Point end in new[] { box.lineList[0].startPoint, box.lineList[0].endPoint })
+        {
+            SelectDrag(end, end + new Size(0, 30));
+            Assert.Equal(0.95f, head.IRParaSetup.Emiss, 2);
+        }
+
+        // A rectangle at 0.5 counts its bars from the 0.5 temperatures (each band holds some) and
+        // is measured with 0.5 where it is moved to (55.2 on the 40.0 disc).
+        Tools.rectangle.PerformClick();
+        a = At(0, 0); b = At(39, 29);
+        Drag(Box, a.X, a.Y, b.X, b.Y);
+        OwnEmissivity(0, 0.5m);
+        Assert.All(C<ZedGraphControl>("barGraphControl").GraphPane.CurveList.Select(k => k[0].Y), n => Assert.True(n > 0));
+        SelectDrag(At(20, 15), At(80, 60));
+        Assert.Equal("55.2°C", Cell(0, 2));
+    }
 }
