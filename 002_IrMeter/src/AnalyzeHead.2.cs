@@ -604,7 +604,14 @@ namespace IrMeter
                 Bitmap bmp = new Bitmap(IR_Width, IR_Height);
                 Thread th1_Satrt = new Thread(() =>
                 {
-                    processIRImage(ref bmp, 0);
+                    try
+                    {
+                        processIRImage(ref bmp, 0);
+                    }
+                    catch
+                    {
+                        bmp = null;
+                    }
                 });
                 th1_Satrt.Start();
                 
