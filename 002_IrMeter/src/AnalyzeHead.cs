@@ -875,8 +875,16 @@ namespace IrMeter
                     if (prossRec.Contains(i, j) && !autoMode)
                     {
                         // Maps the AD value into a palette index from 0 to 255. For example, AD
-                        // 1100 with level 1000 and span 255 gives 100. A span of zero throws here.
-                        rotate = (ad - SetLevelSpan.Level) * 255 / SetLevelSpan.Span;
+                        // 1100 with level 1000 and span 255 gives 100. A span of zero splits the
+                        // values at the level instead.
+                        if (SetLevelSpan.Span == 0)
+                        {
+                            rotate = ad > SetLevelSpan.Level ? 255 : 0;
+                        }
+                        else
+                        {
+                            rotate = (ad - SetLevelSpan.Level) * 255 / SetLevelSpan.Span;
+                        }
                     }
                     else
                     {
