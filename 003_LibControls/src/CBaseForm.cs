@@ -95,7 +95,9 @@ namespace LibControls
             base.OnMouseDown(e);
             // Releases mouse capture, then sends a system move command with the caption hit code.
             // The window then follows the mouse as if its title bar were dragged. Any button press
-            // on the form surface starts this move.
+            // on the form surface starts this move, except the second press of a double-click.
+            if (e.Clicks > 1)
+                return;
             CControlsStyle.ReleaseCapture();
             CControlsStyle.SendMessage(this.Handle, CControlsStyle.WM_SYSCOMMAND, CControlsStyle.SC_MOVE + CControlsStyle.HTCAPTION, IntPtr.Zero);
         }
