@@ -9,7 +9,7 @@ namespace LibControls
 {
     /// <summary>
     /// Radio button that paints itself entirely. The ring, the inner fill and the checked dot are
-    /// all sized from the height of the paint clip rectangle, and the text sits at a fixed offset
+    /// all sized from the height of the client area, and the text sits at a fixed offset
     /// of (30, 7).
     /// </summary>
     public class CRadioButton : RadioButton
@@ -125,10 +125,10 @@ namespace LibControls
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             e.Graphics.FillRectangle(new SolidBrush(BackColor), e.ClipRectangle);
             e.Graphics.DrawRectangle(new Pen(new SolidBrush(BackColor), 10), e.ClipRectangle);
-            // All sizes come from the clip height. With a 32-pixel clip, the outer ring is 20
+            // All sizes come from the client height. With a 32-pixel control, the outer ring is 20
             // across at y 6, the white ring is 16 across at (2, 8), and this fill circle is 12
             // across at (4, 10).
-            Rectangle rect = new Rectangle(4, 10, e.ClipRectangle.Height - 20, e.ClipRectangle.Height - 20);
+            Rectangle rect = new Rectangle(4, 10, this.ClientRectangle.Height - 20, this.ClientRectangle.Height - 20);
 
             Pen pen = new Pen(Brushes.Red);
             // The ring colour follows the hover flag as it stands when this paint runs.
@@ -140,10 +140,10 @@ namespace LibControls
             {
                 pen = new Pen(new SolidBrush(Color.FromArgb(205, 203, 203)));
             }
-            e.Graphics.DrawEllipse(pen, 0, 6, e.ClipRectangle.Height - 12, e.ClipRectangle.Height - 12);
+            e.Graphics.DrawEllipse(pen, 0, 6, this.ClientRectangle.Height - 12, this.ClientRectangle.Height - 12);
             if (!isDrawEllipseBorder)
             {
-                e.Graphics.DrawEllipse(new Pen(Brushes.White, 2), 2, 8, e.ClipRectangle.Height - 16, e.ClipRectangle.Height - 16);
+                e.Graphics.DrawEllipse(new Pen(Brushes.White, 2), 2, 8, this.ClientRectangle.Height - 16, this.ClientRectangle.Height - 16);
             }
             Brush brush = new LinearGradientBrush(rect, BackColor, Color.FromArgb(100, 255, 255, 255), LinearGradientMode.Vertical);
             e.Graphics.FillEllipse(brush, rect);
@@ -152,14 +152,14 @@ namespace LibControls
             colorStyleChange();
             if (this.Checked)
             {
-                Rectangle rect1 = new Rectangle(2, 8, e.ClipRectangle.Height - 16, e.ClipRectangle.Height - 16);
+                Rectangle rect1 = new Rectangle(2, 8, this.ClientRectangle.Height - 16, this.ClientRectangle.Height - 16);
                 GraphicsPath path = new GraphicsPath();
                 path.Reset();
                 path.AddEllipse(rect1);
                 Point pt1 = new Point(3, 9);
-                // The gradient runs diagonally across the dot. With a 32-pixel clip it goes from
+                // The gradient runs diagonally across the dot. With a 32-pixel control it goes from
                 // (3, 9) to (17, 22).
-                Point pt2 = new Point(3 + e.ClipRectangle.Height - 18, 8 + e.ClipRectangle.Height - 18);
+                Point pt2 = new Point(3 + this.ClientRectangle.Height - 18, 8 + this.ClientRectangle.Height - 18);
                 Color[] colors ={
                                ellipseColor1,
                                CControlsStyle.color_Black,
