@@ -591,6 +591,11 @@ namespace LibControls
                             Height = img.Height;
                         }
                     }
+                    else
+                    {
+                        Width = img.Width;
+                        Height = img.Height;
+                    }
                     // New Bitmap areas the logo does not cover stay transparent.
                     Bitmap bmp = new Bitmap(100, 30);
                     Graphics g = Graphics.FromImage(bmp);
@@ -611,7 +616,9 @@ namespace LibControls
 
         private void richTextBox_cLabel_summary_Leave(object sender, EventArgs e)
         {
-            TextChangeEvent(sender, e);
+            TextChangeEvents handler = TextChangeEvent;
+            if (handler != null)
+                handler(sender, e);
         }
 
         /// <summary>
