@@ -176,7 +176,10 @@ namespace LibControls
                     rectPoint.X = (this.Width - wFact) / 2;
                 }
                 // A new scaled bitmap is built on every paint.
-                CControlsStyle.ChangePictureAlpha(e, new Bitmap(drawImage, new Size(wFact, hFact)), rectPoint, 1f - alphaValue / 256.0f);
+                using (Bitmap scaled = new Bitmap(drawImage, new Size(wFact, hFact)))
+                {
+                    CControlsStyle.ChangePictureAlpha(e, scaled, rectPoint, 1f - alphaValue / 256.0f);
+                }
             }
         }
 
