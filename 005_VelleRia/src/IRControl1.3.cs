@@ -257,6 +257,8 @@ namespace VelleRia
       
         private void readDefaultInfo()
         {
+            if (IrAnalyze == null)
+                return;
             SetIRParaSetup = IrAnalyze.IRParaSetup;
 
             // Top of the bar is Level + Span and bottom is Level, both as AD counts; for example
@@ -279,8 +281,8 @@ namespace VelleRia
                     break;
             }
             setColorPictureBoxTemp(maxTemp, minTemp);
-            // IrAnalyze is dereferenced above without this check, so the check only guards the
-            // steps that follow.
+            // IrAnalyze is already checked at the start of this method, so this check always
+            // passes here.
             if (IrAnalyze != null)
             {
                 IrAnalyze.ColorType = 0;
@@ -469,7 +471,7 @@ namespace VelleRia
                     }
                 }
             }
-            else if (btn == IRParaSetupCancel)
+            else if (btn == IRParaSetupCancel && IrAnalyze != null)
             {
                 IrAnalyze.IRParaSetup = IrAnalyze.DefaulIRParaSetup;
                 this.irImageBox1.IrAnalyze = IrAnalyze;
@@ -549,6 +551,12 @@ namespace VelleRia
                 colorpicturebox2.Invalidate();
                 colorpicturebox3.ColorIndex = this.cColorComboBox1.SelectedIndex;
                 colorpicturebox3.Invalidate();
+                colorpicturebox4.ColorIndex = this.cColorComboBox1.SelectedIndex;
+                colorpicturebox4.Invalidate();
+                colorpicturebox5.ColorIndex = this.cColorComboBox1.SelectedIndex;
+                colorpicturebox5.Invalidate();
+                colorpicturebox6.ColorIndex = this.cColorComboBox1.SelectedIndex;
+                colorpicturebox6.Invalidate();
                 LevelSpanMin_ValueChanged(null, null);
             }          
         }
