@@ -246,9 +246,9 @@ namespace VelleRia
                     {
                         irImageBox1.ButtonState = analysisToolButtons.Other;
                     }
-                    // IrAnalyze is dereferenced without a null check here. The audio is written
+                    // A missing IrAnalyze counts as no audio. The audio is written
                     // over temp.wav in the startup folder before the player dialog opens.
-                    byte[] fileStreambyte = IrAnalyze.audioFile;
+                    byte[] fileStreambyte = IrAnalyze != null ? IrAnalyze.audioFile : null;
                     if (fileStreambyte != null)
                     {
                         FileStream fileStream = new FileStream(Application.StartupPath + "\\temp.wav", FileMode.Create);
