@@ -662,6 +662,11 @@ namespace VelleRia
 					startPoint.X = this.Width - 2;
 					result = true;
 				}
+				if (result)
+				{
+					this.MovingLine.startPoint = startPoint;
+					this.MovingLine.endPoint = endPoint;
+				}
 			}
 			else if (startPoint.X != endPoint.X && startPoint.Y != endPoint.Y)
 			{
