@@ -480,7 +480,6 @@ namespace VelleRia
                                             // past the picture.
                                             UpdateParametersOfAdjustingNormalRect(selectedRectSide, offsetX_rect, offsetY_rect);
                                             KeepNormalRectInImageBoxOnAdjusting(e.Location, selectedRectSide);
-                                            UpdateParametersOfAdjustingNormalRect(selectedRectSide, offsetX, offsetY);
                                             flagAdjustingRect = true;
                                             this.Refresh();
                                             oldAdjustingRectSidePoint.X = e.X;
