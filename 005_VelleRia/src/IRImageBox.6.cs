@@ -109,7 +109,7 @@ namespace VelleRia
 
                 for (int i = 0; i < listTemperature.Count; i++)
                 {
-                    PointPair point = new PointPair(i, (float)listTemperature[i]);
+                    PointPair point = new PointPair(i, (float)TempCuv(listTemperature[i], _temperature));
                     linePointPairList.Add(point);
                 }
                 if (lineList.Count > 0)
