@@ -636,7 +636,7 @@ namespace VelleRia
                 end = (int)((max - minLevel) / (maxLevel - minLevel) * 256);
                 for (int i = 0; i < num; i++)
                 {
-                    int index = (int)((statisticsShowTempList[i] - statisticsMinTemperature) * (end - start) / (max - min)) + start;
+                    int index = (int)((statisticsShowTempList[i] - statisticsMinTemperature) * (end - start) / (max > min ? (max - min) : 1)) + start;
                     settings[i, 0] = standard[index, 0];
                     settings[i, 1] = standard[index, 1];
                     settings[i, 2] = standard[index, 2];
@@ -2452,13 +2452,13 @@ namespace VelleRia
                             point = j;
                             if (PointShowTemperatureLabel.X >= drawStatisticsRectangle.Right - 86 && PointShowTemperatureLabel.X <= drawStatisticsRectangle.Right)
                             {
-                                pe.Graphics.DrawString(letter + "@" + (zoomOutShowTempList[point]).ToString("F1") + unitText, new System.Drawing.Font("Aerial", 10.0f), new SolidBrush(Color.White)
+                                pe.Graphics.DrawString(letter + "@" + ConvertCelsiusBeforeDisplay(zoomOutShowTempList[point], _temperature).ToString("F1") + unitText, new System.Drawing.Font("Aerial", 10.0f), new SolidBrush(Color.White)
                                         , PointShowTemperatureLabel.X - 98, PointShowTemperatureLabel.Y - 2);
                                 break;
                             }
                             else
                             {
-                                pe.Graphics.DrawString(letter + "@" + (zoomOutShowTempList[point]).ToString("F1") + unitText, new System.Drawing.Font("Aerial", 10.0f), new SolidBrush(Color.White)
+                                pe.Graphics.DrawString(letter + "@" + ConvertCelsiusBeforeDisplay(zoomOutShowTempList[point], _temperature).ToString("F1") + unitText, new System.Drawing.Font("Aerial", 10.0f), new SolidBrush(Color.White)
                                          , PointShowTemperatureLabel.X, PointShowTemperatureLabel.Y - 2);
                                 break;
                             }
