@@ -1141,6 +1141,9 @@ namespace VelleRia
 
         private void panel1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            // The second press of a double-click starts no move, so the title bar's DoubleClick fires.
+            if (e.Clicks > 1)
+                return;
             StiticClass.MoveForm(Handle);
             if(cTabControl1 != null)
             {
