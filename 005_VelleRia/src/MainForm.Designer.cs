@@ -2185,6 +2185,11 @@ namespace VelleRia
                         newHeight = image.Height;
                     }
                 }
+                else
+                {
+                    newWidth = image.Width;
+                    newHeight = image.Height;
+                }
 
                 System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(100, 30);
 
