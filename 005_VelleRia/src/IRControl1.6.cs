@@ -367,7 +367,7 @@ namespace VelleRia
                 IrAnalyze.ColorType = cColorComboBox2.SelectedIndex;
                 updataImage();
 
-                // The adjust view and all four colour bars take the same palette index as the
+                // The adjust view and all six colour bars take the same palette index as the
                 // image, so they stay consistent.
                 irAdjust1.ColorData = irAdjustColorPalette.gettColorData(this.cColorComboBox2.SelectedIndex);
 
@@ -382,6 +382,12 @@ namespace VelleRia
 
                 this.colorpicturebox4.ColorIndex = this.cColorComboBox2.SelectedIndex;
                 this.colorpicturebox4.Invalidate();
+
+                this.colorpicturebox5.ColorIndex = this.cColorComboBox2.SelectedIndex;
+                this.colorpicturebox5.Invalidate();
+
+                this.colorpicturebox6.ColorIndex = this.cColorComboBox2.SelectedIndex;
+                this.colorpicturebox6.Invalidate();
                 // Redraws the band chart so the bar gradients use the new palette.
                 LevelSpanMaxAdjust_ValueChanged(null, null);
             }
