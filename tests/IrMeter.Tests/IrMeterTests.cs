@@ -96,6 +96,13 @@ public class IrMeterTests : IDisposable
             Assert.Equal(Color.FromArgb(grey[0, 0], grey[0, 1], grey[0, 2]).ToArgb(), bmp.GetPixel(0, 0).ToArgb());
             Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(80, 60).ToArgb());
         }
+        // A manual window of one temperature (span 0) splits the image at that temperature.
+        head.handimagedata(handle, 30.0, 30.0);
+        using (Bitmap bmp = head.RefreshIRImage())
+        {
+            Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(80, 60).ToArgb());
+        }
         Assert.Equal(Color.Black.ToArgb(), Color.FromArgb(grey[0, 0], grey[0, 1], grey[0, 2]).ToArgb());
         Assert.Equal(new ColorPalette.Colordata().gettColorData(0), new ColorPalette.Colordata().gettColorData(-1));
         Assert.True(grey.GetLength(0) >= 257);
@@ -167,6 +174,8 @@ public class IrMeterTests : IDisposable
         Assert.InRange(head.PointToTemp(new Point(80, 60)), 299.9, 300.1);
         Assert.InRange(head.Rectangleobj(new Rectangle(150, 0, 10, 10)).MaxTemp, 149.9, 150.1);
         Assert.Equal(0.9f, head.IRParaSetup.Emiss, 3);
+        head.handimagedata(100.0, 100.0);
+        Assert.Null(head.RefreshIRImage());
     }
 
     class Button : ButtonUser.ButtonUser

@@ -217,6 +217,25 @@ public class ControlsTests
         }
     }
 
+    /// <summary>A repaint of the top rows only draws them as the whole repaint does.</summary>
+    [Fact]
+    public void RadioButtonRepaintsPartOfItselfAsTheWhole()
+    {
+        using (var radio = new CRadioButton { Text = "Celsius", Size = new Size(150, 32), Checked = true, StyleColor = ColorStyle.WhiteBlueOrange })
+        {
+            Func<Rectangle, Bitmap> paint = clip =>
+            {
+                var bmp = new Bitmap(150, 32);
+                using (Graphics g = Graphics.FromImage(bmp)) Call(radio, "OnPaint", new PaintEventArgs(g, clip));
+                return bmp;
+            };
+            Bitmap whole = paint(radio.ClientRectangle), top = paint(new Rectangle(0, 0, 150, 16));
+            for (int y = 0; y < 11; y++)
+                for (int x = 0; x < 30; x++)
+                    Assert.Equal(whole.GetPixel(x, y), top.GetPixel(x, y));
+        }
+    }
+
     [Fact]
     public void VisibleLightSliderSetsTheBlend()
     {

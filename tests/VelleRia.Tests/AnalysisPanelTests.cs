@@ -77,6 +77,7 @@ public class AnalysisPanelTests : IrFileTest
             int[,] pal = new ColorPalette.Colordata().gettColorData(palette);
             Assert.Equal(Rgb(pal, 0), IrImage.GetPixel(0, 0).ToArgb());
             Assert.Equal(Rgb(pal, 255), IrImage.GetPixel(80, 60).ToArgb());
+            Assert.All(new[] { 4, 5, 6 }, n => Assert.Equal(palette, C<Colorpicturebox>("colorpicturebox" + n).ColorIndex));
         }
     }
 
