@@ -390,7 +390,7 @@ public class AnalysisPanelTests : IrFileTest
     }
 
     [Fact]
-    public void LineEndDraggedAloneResizesTheLine()
+    public void LineAndRectangleDragsResizeAndStayInTheBox()
     {
         Panel();
         Measure();
@@ -400,6 +400,24 @@ public class AnalysisPanelTests : IrFileTest
         Drag(Box, 120, 90, 200, 90);
         IRImageBox box = (IRImageBox)Box;
         Assert.Equal(new[] { new Point(10, 10), new Point(200, 90) }, new[] { box.lineList[0].startPoint, box.lineList[0].endPoint });
+
+        // A vertical line moved past the top edge is pushed back inside, keeping its length.
+        Tools.line.PerformClick();
+        Drag(Box, 50, 20, 50, 80);
+        SelectDrag(new Point(50, 50), new Point(70, 10));
+        Assert.Equal(new[] { new Point(70, 2), new Point(70, 62) }, new[] { box.lineList[1].startPoint, box.lineList[1].endPoint });
+
+        // A rectangle's right side dragged after that move takes only its own drag.
+        Tools.rectangle.PerformClick();
+        Drag(Box, 100, 100, 200, 160);
+        RectStruct drawn = box.rectList[0];
+        Row(0);
+        int right = drawn.threeCorner.X * Box.Width / 160 - 2;
+        SelectDrag(new Point(right, 130), new Point(right + 20, 130));
+        RectStruct resized = box.rectList[0];
+        int[] moved = { resized.oneCorner.X - drawn.oneCorner.X, resized.oneCorner.Y - drawn.oneCorner.Y, resized.threeCorner.Y - drawn.threeCorner.Y,
+                        resized.threeCorner.X - drawn.threeCorner.X - 20 * 160 / Box.Width };
+        Assert.All(moved, d => Assert.InRange(d, -1, 1));
     }
 
     /// <summary>The object parameters panel's emissivity, applied to the selected row.</summary>
