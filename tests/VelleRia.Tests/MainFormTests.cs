@@ -206,7 +206,13 @@ public class MainFormTests : IrFileTest
         string jpg = Path.Combine(tmp, "v.jpg");
         using (var v = new Bitmap(160, 120)) v.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
         Open(1, Camera("a.jpg", "-m \"hot pipe\" -j " + jpg));
+        // A saved logo of 20 x 20 pixels is shown at its own size.
+        string logo = Path.Combine(tmp, "logo.png");
+        using (var l = new Bitmap(20, 20)) { using (Graphics g = Graphics.FromImage(l)) g.Clear(Color.Red); l.Save(logo); }
+        LibControls.Properties.Settings1.Default.URL = logo;
         C<SortControl>("sortControl1").cButtonEx_3.PerformClick();
+        LibControls.Properties.Settings1.Default.URL = "";
+        Assert.Equal(Color.Red.ToArgb(), ((Bitmap)Report(0).pictureBox_logo.Image).GetPixel(10, 10).ToArgb());
         string pdf = Path.Combine(tmp, "r.pdf"), rtf = Path.Combine(tmp, "r.rtf");
         Assert.True((bool)Call(Report(0), "PdfFileVersionTwo", pdf, false));
         Assert.True((bool)Call(Report(0), "RtfFileVersionTwo", rtf, false));
