@@ -447,9 +447,9 @@ namespace VelleRia
 			int y = start.Y;
 			int x2 = end.X;
 			int y2 = end.Y;
-			List<Point> list = new List<Point>();
-			List<Point> list2 = new List<Point>();
-			list.Clear();
+			List<Point> screenPoints = new List<Point>();
+			List<Point> imagePixels = new List<Point>();
+			screenPoints.Clear();
 			int num;
 			int num2;
 			// The line counts as vertical when both ends fall in the same image column, even if
@@ -464,10 +464,10 @@ namespace VelleRia
 				{
 					Point point = new Point(x, i);
 					Point item = new Point((int)(x / this.tempzoomX), (int)(i / this.tempzoomY));
-					if (!list2.Contains(item))
+					if (!imagePixels.Contains(item))
 					{
-						list2.Add(item);
-						list.Add(point);
+						imagePixels.Add(item);
+						screenPoints.Add(point);
 					}
 				}
 			}
@@ -476,40 +476,40 @@ namespace VelleRia
 				// The step along the longer axis is 1 screen pixel, and the other coordinate is
 				// interpolated and truncated toward zero. For example, from (0,0) to (3,10), at Y
 				// = 5 the X value is (int)1.5 = 1.
-				double num3 = (double)(x2 - x) / (double)(y2 - y);
+				double xPerY = (double)(x2 - x) / (double)(y2 - y);
 				num = ((y2 > y) ? 1 : (-1));
 				for (int j = y; j != y2; j += num)
 				{
-					int num4 = (int)((double)(j - y) * num3 + (double)x);
-					Point point2 = new Point(num4, j);
-					Point item2 = new Point((int)(num4 / this.tempzoomX), (int)(j / this.tempzoomY));
-					if (!list2.Contains(item2))
+					int lineX = (int)((double)(j - y) * xPerY + (double)x);
+					Point point2 = new Point(lineX, j);
+					Point item2 = new Point((int)(lineX / this.tempzoomX), (int)(j / this.tempzoomY));
+					if (!imagePixels.Contains(item2))
 					{
-						list2.Add(item2);
-						list.Add(point2);
+						imagePixels.Add(item2);
+						screenPoints.Add(point2);
 					}
 				}
 			}
 			else
 			{
-				double num5 = (double)(y2 - y) / (double)(x2 - x);
+				double yPerX = (double)(y2 - y) / (double)(x2 - x);
 				num2 = ((x2 > x) ? 1 : (-1));
 				for (int k = x; k != x2; k += num2)
 				{
-					int num6 = (int)((double)(k - x) * num5 + (double)y);
-					Point point3 = new Point(k, num6);
-					Point item3 = new Point((int)(k / this.tempzoomX), (int)(num6 / this.tempzoomY));
-					if (!list2.Contains(item3))
+					int lineY = (int)((double)(k - x) * yPerX + (double)y);
+					Point point3 = new Point(k, lineY);
+					Point item3 = new Point((int)(k / this.tempzoomX), (int)(lineY / this.tempzoomY));
+					if (!imagePixels.Contains(item3))
 					{
-						list2.Add(item3);
-						list.Add(point3);
+						imagePixels.Add(item3);
+						screenPoints.Add(point3);
 					}
 				}
 			}
 			// Only the screen points are returned; the image-pixel keys are used just for removing
 			// duplicates.
-			list2.Clear();
-			return list;
+			imagePixels.Clear();
+			return screenPoints;
 		}
 
 		/// <summary>
@@ -518,7 +518,7 @@ namespace VelleRia
 		/// </summary>
 		private List<float> GetTemperatureOfSingleLine(List<Point> list, out float maxTemp, out float minTemp, out float AverageTemp, out Point maxPoint, out Point minPoint)
 		{
-			List<float> list2 = new List<float>();
+			List<float> temperatures = new List<float>();
 			List<float> result;
 			if (list == null || list.Count < 1)
 			{
@@ -527,11 +527,11 @@ namespace VelleRia
 				AverageTemp = 0f;
 				maxPoint = Point.Empty;
 				minPoint = Point.Empty;
-				result = list2;
+				result = temperatures;
 			}
 			else
 			{
-				list2.Clear();
+				temperatures.Clear();
 				// All readings use unit 0, matching the single-point reading.
 				this.irAnalyze.TempUint = 0;
 				maxTemp = this.irAnalyze.PointToTemp(this.juBingIndex, (int)(list[0].X / this.tempzoomX), (int)(list[0].Y / this.tempzoomY));
@@ -540,32 +540,32 @@ namespace VelleRia
 				minPoint = maxPoint;
 				for (int i = 0; i < list.Count; i++)
 				{
-					list2.Add(this.irAnalyze.PointToTemp(this.juBingIndex, (int)(list[i].X / this.tempzoomX), (int)(list[i].Y / this.tempzoomY)));
+					temperatures.Add(this.irAnalyze.PointToTemp(this.juBingIndex, (int)(list[i].X / this.tempzoomX), (int)(list[i].Y / this.tempzoomY)));
 				}
 				// The first sample starts max, min and the running sum. An equal later value does
 				// not move maxPoint or minPoint, so the earliest extreme is kept.
-				maxTemp = list2[0];
-				minTemp = list2[0];
-				AverageTemp = list2[0];
-				float num = 0f;
-				for (int j = 0; j < list2.Count; j++)
+				maxTemp = temperatures[0];
+				minTemp = temperatures[0];
+				AverageTemp = temperatures[0];
+				float sum = 0f;
+				for (int j = 0; j < temperatures.Count; j++)
 				{
-					num += list2[j];
-					if (maxTemp < list2[j])
+					sum += temperatures[j];
+					if (maxTemp < temperatures[j])
 					{
-						maxTemp = list2[j];
+						maxTemp = temperatures[j];
 						maxPoint = list[j];
 					}
-					if (minTemp > list2[j])
+					if (minTemp > temperatures[j])
 					{
-						minTemp = list2[j];
+						minTemp = temperatures[j];
 						minPoint = list[j];
 					}
 				}
 				// Plain mean of the sampled pixels. For example, samples 20, 22 and 27 give an
 				// average of 23.
-				AverageTemp = num / (float)list2.Count;
-				result = list2;
+				AverageTemp = sum / (float)temperatures.Count;
+				result = temperatures;
 			}
 			return result;
 		}
@@ -618,35 +618,34 @@ namespace VelleRia
 			bool result = false;
 			Point startPoint = this.MovingLine.startPoint;
 			Point endPoint = this.MovingLine.endPoint;
-			int x;
-			int y;
+			int bottomY;
+			int topY;
 			if (startPoint.X == endPoint.X)
 			{
-				// For a vertical line, x holds the larger Y and y holds the smaller Y; num is the
-				// length that has to be kept.
-				x = ((startPoint.Y > endPoint.Y) ? startPoint.Y : endPoint.Y);
-				y = ((startPoint.Y < endPoint.Y) ? startPoint.Y : endPoint.Y);
-				int num = x - y;
-				if (startPoint.X < 0 && y < 0)
+				// For a vertical line, length is the distance from topY to bottomY that has to be kept.
+				bottomY = ((startPoint.Y > endPoint.Y) ? startPoint.Y : endPoint.Y);
+				topY = ((startPoint.Y < endPoint.Y) ? startPoint.Y : endPoint.Y);
+				int length = bottomY - topY;
+				if (startPoint.X < 0 && topY < 0)
 				{
 					startPoint.X = 2;
 					startPoint.Y = 2;
 					endPoint.X = 2;
-					endPoint.Y = 2 + num;
+					endPoint.Y = 2 + length;
 					result = true;
 				}
-				if (startPoint.X > 0 && y < 0)
+				if (startPoint.X > 0 && topY < 0)
 				{
 					startPoint.Y = 2;
-					endPoint.Y = 2 + num;
+					endPoint.Y = 2 + length;
 					result = true;
 				}
-				if (startPoint.X > this.Width && y < 0)
+				if (startPoint.X > this.Width && topY < 0)
 				{
 					startPoint.X = this.Width - 2;
 					startPoint.Y = 2;
 					endPoint.X = this.Width - 2;
-					endPoint.Y = 2 + num;
+					endPoint.Y = 2 + length;
 					result = true;
 				}
 				// Runs even after the earlier checks, so a line beyond the right edge always moves
@@ -657,7 +656,7 @@ namespace VelleRia
 					endPoint.X = this.Width - 2;
 					result = true;
 				}
-				if (startPoint.X > this.Width && x > this.Height)
+				if (startPoint.X > this.Width && bottomY > this.Height)
 				{
 					startPoint.X = this.Width - 2;
 					result = true;
@@ -670,113 +669,113 @@ namespace VelleRia
 			}
 			else if (startPoint.X != endPoint.X && startPoint.Y != endPoint.Y)
 			{
-				Point point;
-				Point point2;
-				Point point3;
-				Point point4;
+				Point topLeft;
+				Point topRight;
+				Point bottomRight;
+				Point bottomLeft;
 				// The two ends are treated as opposite corners of a rectangle. The whole rectangle
-				// is shifted so the line keeps its width num2 and height num3.
-				this.GetFourCornerPointsOfNormalRect(startPoint, endPoint, out point, out point2, out point3, out point4);
-				Point point5 = new Point(0, 0);
-				Point point6 = new Point(0, 0);
-				Point point7 = new Point(0, 0);
-				Point point8 = new Point(0, 0);
-				int num2 = point2.X - point.X;
-				int num3 = point3.Y - point2.Y;
-				if (point.X < 0 && point.Y < 0)
+				// is shifted so the line keeps its width and height.
+				this.GetFourCornerPointsOfNormalRect(startPoint, endPoint, out topLeft, out topRight, out bottomRight, out bottomLeft);
+				Point newTopLeft = new Point(0, 0);
+				Point newTopRight = new Point(0, 0);
+				Point newBottomRight = new Point(0, 0);
+				Point newBottomLeft = new Point(0, 0);
+				int width = topRight.X - topLeft.X;
+				int height = bottomRight.Y - topRight.Y;
+				if (topLeft.X < 0 && topLeft.Y < 0)
 				{
-					point5.X = 3;
-					point5.Y = 3;
-					point6.X = num2 + 3;
-					point6.Y = 3;
-					point7.X = num2 + 3;
-					point7.Y = num3 + 3;
-					point8.X = 3;
-					point8.Y = num3 + 3;
+					newTopLeft.X = 3;
+					newTopLeft.Y = 3;
+					newTopRight.X = width + 3;
+					newTopRight.Y = 3;
+					newBottomRight.X = width + 3;
+					newBottomRight.Y = height + 3;
+					newBottomLeft.X = 3;
+					newBottomLeft.Y = height + 3;
 					result = true;
 				}
-				if (point2.X > this.Width && point2.Y < 0)
+				if (topRight.X > this.Width && topRight.Y < 0)
 				{
-					point5.X = this.Width - num2 - 3;
-					point5.Y = 3;
-					point6.X = this.Width - 3;
-					point6.Y = 3;
-					point7.X = this.Width - 3;
-					point7.Y = num3 + 3;
-					point8.X = this.Width - num2 - 3;
-					point8.Y = num3 + 3;
+					newTopLeft.X = this.Width - width - 3;
+					newTopLeft.Y = 3;
+					newTopRight.X = this.Width - 3;
+					newTopRight.Y = 3;
+					newBottomRight.X = this.Width - 3;
+					newBottomRight.Y = height + 3;
+					newBottomLeft.X = this.Width - width - 3;
+					newBottomLeft.Y = height + 3;
 					result = true;
 				}
-				if (point3.X > this.Width && point3.Y > this.Height)
+				if (bottomRight.X > this.Width && bottomRight.Y > this.Height)
 				{
-					point5.X = this.Width - num2 - 3;
-					point5.Y = this.Height - num3 - 3;
-					point6.X = this.Width - 3;
-					point6.Y = this.Height - num3 - 3;
-					point7.X = this.Width - 3;
-					point7.Y = this.Height - 3;
-					point8.X = this.Width - num2 - 3;
-					point8.Y = this.Height - 3;
+					newTopLeft.X = this.Width - width - 3;
+					newTopLeft.Y = this.Height - height - 3;
+					newTopRight.X = this.Width - 3;
+					newTopRight.Y = this.Height - height - 3;
+					newBottomRight.X = this.Width - 3;
+					newBottomRight.Y = this.Height - 3;
+					newBottomLeft.X = this.Width - width - 3;
+					newBottomLeft.Y = this.Height - 3;
 					result = true;
 				}
-				if (point4.X < 0 && point4.Y > this.Height)
+				if (bottomLeft.X < 0 && bottomLeft.Y > this.Height)
 				{
-					point5.X = 3;
-					point5.Y = this.Height - num3 - 3;
-					point6.X = num2 + 3;
-					point6.Y = this.Height - num3 - 3;
-					point7.X = num2 + 3;
-					point7.Y = this.Height - 3;
-					point8.X = 3;
-					point8.Y = this.Height - 3;
+					newTopLeft.X = 3;
+					newTopLeft.Y = this.Height - height - 3;
+					newTopRight.X = width + 3;
+					newTopRight.Y = this.Height - height - 3;
+					newBottomRight.X = width + 3;
+					newBottomRight.Y = this.Height - 3;
+					newBottomLeft.X = 3;
+					newBottomLeft.Y = this.Height - 3;
 					result = true;
 				}
-				if (point.X < 0 && point.Y > 0)
+				if (topLeft.X < 0 && topLeft.Y > 0)
 				{
-					point5.X = 3;
-					point5.Y = point.Y;
-					point6.X = num2 + 3;
-					point6.Y = point.Y;
-					point7.X = num2 + 3;
-					point7.Y = point.Y + num3;
-					point8.X = 3;
-					point8.Y = point4.Y;
+					newTopLeft.X = 3;
+					newTopLeft.Y = topLeft.Y;
+					newTopRight.X = width + 3;
+					newTopRight.Y = topLeft.Y;
+					newBottomRight.X = width + 3;
+					newBottomRight.Y = topLeft.Y + height;
+					newBottomLeft.X = 3;
+					newBottomLeft.Y = bottomLeft.Y;
 					result = true;
 				}
-				if (point.Y < 0 && point.X > 0)
+				if (topLeft.Y < 0 && topLeft.X > 0)
 				{
-					point5.Y = 3;
-					point5.X = point.X;
-					point6.X = point.X + num2;
-					point6.Y = 3;
-					point7.X = point.X + num2;
-					point7.Y = 3 + num3;
-					point8.X = point.X;
-					point8.Y = 3 + num3;
+					newTopLeft.Y = 3;
+					newTopLeft.X = topLeft.X;
+					newTopRight.X = topLeft.X + width;
+					newTopRight.Y = 3;
+					newBottomRight.X = topLeft.X + width;
+					newBottomRight.Y = 3 + height;
+					newBottomLeft.X = topLeft.X;
+					newBottomLeft.Y = 3 + height;
 					result = true;
 				}
-				if (point2.X > this.Width && point2.Y < this.Height)
+				if (topRight.X > this.Width && topRight.Y < this.Height)
 				{
-					point5.X = this.Width - num2 - 3;
-					point5.Y = point.Y;
-					point6.X = this.Width - 3;
-					point6.Y = point2.Y;
-					point7.X = this.Width - 3;
-					point7.Y = point3.Y;
-					point8.X = this.Width - num2 - 3;
-					point8.Y = point4.Y;
+					newTopLeft.X = this.Width - width - 3;
+					newTopLeft.Y = topLeft.Y;
+					newTopRight.X = this.Width - 3;
+					newTopRight.Y = topRight.Y;
+					newBottomRight.X = this.Width - 3;
+					newBottomRight.Y = bottomRight.Y;
+					newBottomLeft.X = this.Width - width - 3;
+					newBottomLeft.Y = bottomLeft.Y;
 					result = true;
 				}
-				if (point3.Y > this.Height && point3.X < this.Width)
+				if (bottomRight.Y > this.Height && bottomRight.X < this.Width)
 				{
-					point5.X = point.X;
-					point5.Y = this.Height - num3 - 3;
-					point6.X = point2.X;
-					point6.Y = this.Height - num3 - 3;
-					point7.X = point3.X;
-					point7.Y = this.Height - 3;
-					point8.X = point4.X;
-					point8.Y = this.Height - 3;
+					newTopLeft.X = topLeft.X;
+					newTopLeft.Y = this.Height - height - 3;
+					newTopRight.X = topRight.X;
+					newTopRight.Y = this.Height - height - 3;
+					newBottomRight.X = bottomRight.X;
+					newBottomRight.Y = this.Height - 3;
+					newBottomLeft.X = bottomLeft.X;
+					newBottomLeft.Y = this.Height - 3;
 					result = true;
 				}
 				// The shifted corners are mapped back to the ends according to the line's
@@ -784,23 +783,23 @@ namespace VelleRia
 				// and top-right corners.
 				if (startPoint.X < endPoint.X && startPoint.Y > endPoint.Y)
 				{
-					startPoint = point8;
-					endPoint = point6;
+					startPoint = newBottomLeft;
+					endPoint = newTopRight;
 				}
 				if (startPoint.X > endPoint.X && startPoint.Y > endPoint.Y)
 				{
-					startPoint = point7;
-					endPoint = point5;
+					startPoint = newBottomRight;
+					endPoint = newTopLeft;
 				}
 				if (startPoint.X > endPoint.X && startPoint.Y < endPoint.Y)
 				{
-					startPoint = point6;
-					endPoint = point8;
+					startPoint = newTopRight;
+					endPoint = newBottomLeft;
 				}
 				if (startPoint.X < endPoint.X && startPoint.Y < endPoint.Y)
 				{
-					startPoint = point5;
-					endPoint = point7;
+					startPoint = newTopLeft;
+					endPoint = newBottomRight;
 				}
 				// If no check fired, the corner points stay at zero and nothing is written back,
 				// so the line is left as it was.
@@ -912,76 +911,68 @@ namespace VelleRia
 		/// </summary>
 		private void UpdateParametersOfAdjustingLine(int idOfLine, Point mouseLocation, IRImageBox.AdjustLineEnum e)
 		{
-			LineStruct value = this.lineList[idOfLine];
-			List<Point> list;
-			float num;
-			float num2;
-			float num3;
-			Point point;
-			Point point2;
+			LineStruct line = this.lineList[idOfLine];
+			List<Point> linePoints;
+			float maxTemp;
+			float minTemp;
+			float avgTemp;
+			Point maxPoint;
+			Point minPoint;
 			IR160struct._IR_Para_Setup savedSetup;
-			IR160struct._IR_Para_Setup iR_Para_Setup;
+			IR160struct._IR_Para_Setup lineSetup;
 			switch (e)
 			{
 			case IRImageBox.AdjustLineEnum.start:
-				value.startPoint = mouseLocation;
-				value.endPoint.X = value.endPoint.X;
-				value.endPoint.Y = value.endPoint.Y;
-				list = this.GetAllPointsOfSingleLine(value.startPoint, value.endPoint);
+				line.startPoint = mouseLocation;
+				linePoints = this.GetAllPointsOfSingleLine(line.startPoint, line.endPoint);
 				savedSetup = this.irAnalyze.IRParaSetup;
-				iR_Para_Setup = this.irAnalyze.IRParaSetup;
-				iR_Para_Setup.Env = value.envTemp;
-				iR_Para_Setup.Emiss = value.emiss;
-				iR_Para_Setup.Dist = value.dist;
-				iR_Para_Setup.Reflec = value.reflecTemp;
-				iR_Para_Setup.Humid = value.humid;
+				lineSetup = this.irAnalyze.IRParaSetup;
+				lineSetup.Env = line.envTemp;
+				lineSetup.Emiss = line.emiss;
+				lineSetup.Dist = line.dist;
+				lineSetup.Reflec = line.reflecTemp;
+				lineSetup.Humid = line.humid;
 				// The line's settings are applied to the shared analyzer before sampling, as with
 				// single points.
-				this.irAnalyze.IRParaSetup = iR_Para_Setup;
-				this.GetTemperatureOfSingleLine(list, out num, out num2, out num3, out point, out point2);
+				this.irAnalyze.IRParaSetup = lineSetup;
+				this.GetTemperatureOfSingleLine(linePoints, out maxTemp, out minTemp, out avgTemp, out maxPoint, out minPoint);
 				this.irAnalyze.IRParaSetup = savedSetup;
-				value.startPoint.X = value.startPoint.X;
-				value.startPoint.Y = value.startPoint.Y;
 				// The end that did not move is reloaded from the stored line, so only the dragged
 				// end changes.
-				value.endPoint = this.lineList[idOfLine].endPoint;
-				value.maxPoint.X = point.X;
-				value.maxPoint.Y = point.Y;
-				value.minPoint.X = point2.X;
-				value.minPoint.Y = point2.Y;
-				value.maxTemperature = num;
-				value.minTemperature = num2;
-				value.AverageTemperature = num3;
-				this.lineList[idOfLine] = value;
-				Console.WriteLine("Adjust Line end : " + value.endPoint);
+				line.endPoint = this.lineList[idOfLine].endPoint;
+				line.maxPoint.X = maxPoint.X;
+				line.maxPoint.Y = maxPoint.Y;
+				line.minPoint.X = minPoint.X;
+				line.minPoint.Y = minPoint.Y;
+				line.maxTemperature = maxTemp;
+				line.minTemperature = minTemp;
+				line.AverageTemperature = avgTemp;
+				this.lineList[idOfLine] = line;
+				Console.WriteLine("Adjust Line end : " + line.endPoint);
 				break;
 			case IRImageBox.AdjustLineEnum.end:
 			{
-				value.endPoint = mouseLocation;
-				value.startPoint.X = value.startPoint.X;
-				value.startPoint.Y = value.startPoint.Y;
-				list = this.GetAllPointsOfSingleLine(value.startPoint, value.endPoint);
+				line.endPoint = mouseLocation;
+				linePoints = this.GetAllPointsOfSingleLine(line.startPoint, line.endPoint);
 				savedSetup = this.irAnalyze.IRParaSetup;
-				iR_Para_Setup = this.irAnalyze.IRParaSetup;
-				iR_Para_Setup.Env = value.envTemp;
-				iR_Para_Setup.Emiss = value.emiss;
-				iR_Para_Setup.Dist = value.dist;
-				iR_Para_Setup.Reflec = value.reflecTemp;
-				iR_Para_Setup.Humid = value.humid;
-				this.irAnalyze.IRParaSetup = iR_Para_Setup;
-				this.GetTemperatureOfSingleLine(list, out num, out num2, out num3, out point, out point2);
+				lineSetup = this.irAnalyze.IRParaSetup;
+				lineSetup.Env = line.envTemp;
+				lineSetup.Emiss = line.emiss;
+				lineSetup.Dist = line.dist;
+				lineSetup.Reflec = line.reflecTemp;
+				lineSetup.Humid = line.humid;
+				this.irAnalyze.IRParaSetup = lineSetup;
+				this.GetTemperatureOfSingleLine(linePoints, out maxTemp, out minTemp, out avgTemp, out maxPoint, out minPoint);
 				this.irAnalyze.IRParaSetup = savedSetup;
-				value.startPoint = this.lineList[idOfLine].startPoint;
-				value.endPoint.X = value.endPoint.X;
-				value.endPoint.Y = value.endPoint.Y;
-				value.maxPoint.X = point.X;
-				value.maxPoint.Y = point.Y;
-				value.minPoint.X = point2.X;
-				value.minPoint.Y = point2.Y;
-				value.maxTemperature = num;
-				value.minTemperature = num2;
-				value.AverageTemperature = num3;
-				this.lineList[idOfLine] = value;
+				line.startPoint = this.lineList[idOfLine].startPoint;
+				line.maxPoint.X = maxPoint.X;
+				line.maxPoint.Y = maxPoint.Y;
+				line.minPoint.X = minPoint.X;
+				line.minPoint.Y = minPoint.Y;
+				line.maxTemperature = maxTemp;
+				line.minTemperature = minTemp;
+				line.AverageTemperature = avgTemp;
+				this.lineList[idOfLine] = line;
 				break;
 			}
 			}
