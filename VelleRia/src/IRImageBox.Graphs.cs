@@ -102,10 +102,10 @@ namespace VelleRia
             if (flagMouseUp && lineList.Count > 0 && toolmode == CurveToolButtonStype.line)
             {
                 linePointPairList.Clear(); 
-                float averangeTemperature, maxTemperature, minTemperature;
+                float averageTemperature, maxTemperature, minTemperature;
                 Point maxPoint, minPoint;
                 List<Point> listPoint = GetAllPointsOfSingleLine(currentLine.start, currentLine.end);
-                List<float> listTemperature = GetTemperatureOfSingleLine(listPoint, out averangeTemperature, out minTemperature, out  maxTemperature, out maxPoint, out minPoint);
+                List<float> listTemperature = GetTemperatureOfSingleLine(listPoint, out maxTemperature, out minTemperature, out averageTemperature, out maxPoint, out minPoint);
 
                 for (int i = 0; i < listTemperature.Count; i++)
                 {
@@ -205,12 +205,12 @@ namespace VelleRia
                 {
                     Point MoveStartPoint = MovingLine.startPoint;
                     Point MoveEndPoint = MovingLine.endPoint;
-                    float averangeTemperature, maxTemperature, minTemperature;
+                    float averageTemperature, maxTemperature, minTemperature;
                     Point maxPoint, minPoint;
 
                     List<Point> tempList = GetAllPointsOfSingleLine(MoveStartPoint, MoveEndPoint);
                     IR160struct._IR_Para_Setup savedSetup = LoadOwnSettings(MovingLine.emiss, MovingLine.envTemp, MovingLine.reflecTemp, MovingLine.humid, MovingLine.dist);
-                    List<float> listTemperature = GetTemperatureOfSingleLine(tempList, out averangeTemperature, out minTemperature, out maxTemperature, out maxPoint, out minPoint);
+                    List<float> listTemperature = GetTemperatureOfSingleLine(tempList, out maxTemperature, out minTemperature, out averageTemperature, out maxPoint, out minPoint);
                     irAnalyze.IRParaSetup = savedSetup;
                     for (int i = 0; i < listTemperature.Count; i++)
                     {

@@ -723,22 +723,22 @@ namespace VelleRia
 								// the loop position.
 								for (int i = 0; i < rectList.Count; i++)
 								{
-									int zIndex = GetNormalRectIdByZIndex(i);
+									int rectId = GetNormalRectIdByZIndex(i);
 									// While a rectangle is moving or being resized, the last loop
 									// position is skipped, because the live copy is drawn by the
-									// blocks below. The skip tests i and not zIndex.
+									// blocks below. The skip tests i and not rectId.
 									if ((flagMovingRect || flagAdjustingRect) && i == rectList.Count - 1) continue;
 									{
 										// Rectangle corners are stored in image pixels and scaled
 										// to the control, like dots.
-										int p1x = (int)(rectList[zIndex].oneCorner.X * tempzoomX);
-										int p1y = (int)(rectList[zIndex].oneCorner.Y * tempzoomY);
-										int p2x = (int)(rectList[zIndex].twoCorner.X * tempzoomX);
-										int p2y = (int)(rectList[zIndex].twoCorner.Y * tempzoomY);
-										int p3x = (int)(rectList[zIndex].threeCorner.X * tempzoomX);
-										int p3y = (int)(rectList[zIndex].threeCorner.Y * tempzoomY);
-										int p4x = (int)(rectList[zIndex].fourCorner.X * tempzoomX);
-										int p4y = (int)(rectList[zIndex].fourCorner.Y * tempzoomY);
+										int p1x = (int)(rectList[rectId].oneCorner.X * tempzoomX);
+										int p1y = (int)(rectList[rectId].oneCorner.Y * tempzoomY);
+										int p2x = (int)(rectList[rectId].twoCorner.X * tempzoomX);
+										int p2y = (int)(rectList[rectId].twoCorner.Y * tempzoomY);
+										int p3x = (int)(rectList[rectId].threeCorner.X * tempzoomX);
+										int p3y = (int)(rectList[rectId].threeCorner.Y * tempzoomY);
+										int p4x = (int)(rectList[rectId].fourCorner.X * tempzoomX);
+										int p4y = (int)(rectList[rectId].fourCorner.Y * tempzoomY);
 
 										Point p1 = new Point(p1x, p1y);
 										Point p2 = new Point(p2x, p2y);
@@ -746,13 +746,13 @@ namespace VelleRia
 										Point p4 = new Point(p4x, p4y);
 
 										// MaxTemp and MinTemp are converted but not drawn.
-										float MaxTemp = rectList[zIndex].maxTemperature;
-										float MinTemp = rectList[zIndex].minTemperature;
+										float MaxTemp = rectList[rectId].maxTemperature;
+										float MinTemp = rectList[rectId].minTemperature;
 
-										int MaxTempX = (int)(rectList[zIndex].maxPoint.X * tempzoomX);
-										int MaxTempY = (int)(rectList[zIndex].maxPoint.Y * tempzoomY);
-										int MinTempX = (int)(rectList[zIndex].minPoint.X * tempzoomX);
-										int MinTempY = (int)(rectList[zIndex].minPoint.Y * tempzoomY);
+										int MaxTempX = (int)(rectList[rectId].maxPoint.X * tempzoomX);
+										int MaxTempY = (int)(rectList[rectId].maxPoint.Y * tempzoomY);
+										int MinTempX = (int)(rectList[rectId].minPoint.X * tempzoomX);
+										int MinTempY = (int)(rectList[rectId].minPoint.Y * tempzoomY);
 
 										Point pMax = new Point(MaxTempX, MaxTempY);
 										Point pMin = new Point(MinTempX, MinTempY);
@@ -789,8 +789,8 @@ namespace VelleRia
 										g.DrawLine(ZImgPen, p3, p4);
 										g.DrawLine(ZImgPen, p4, p1);
 										// The label sits 4 px inside the first corner.
-										g.DrawString("R" + (zIndex + 1).ToString(),
-											font, new SolidBrush(rectList[zIndex].rectLabelColor), p1.X + 4, p1.Y + 4); 
+										g.DrawString("R" + (rectId + 1).ToString(),
+											font, new SolidBrush(rectList[rectId].rectLabelColor), p1.X + 4, p1.Y + 4); 
 
 										double alpha = Math.PI * 2.0 / 5.0;
 										Point[] pointArray = new Point[5];
