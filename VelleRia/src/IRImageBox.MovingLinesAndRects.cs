@@ -320,18 +320,17 @@ namespace VelleRia
         /// <returns></returns>
         private Point[,] GetAllPointsOfNormalRect(Point oneCorner, Point threeCorner)
         {
-            // The first index is the x offset and the second is the y offset, despite the loop
-            // names. The far edge is excluded: corners (10,5) and (13,7) give a 3x2 grid starting
-            // at (10,5).
+            // The first index is the x offset and the second is the y offset. The far edge is
+            // excluded: corners (10,5) and (13,7) give a 3x2 grid starting at (10,5).
             int Width = Math.Abs(threeCorner.X - oneCorner.X);
             int Height = Math.Abs(threeCorner.Y - oneCorner.Y);
             // A zero width or height gives an empty array.
             Point[,] normalRect = new Point[Width, Height];
-            for (int y = 0; y < Width; y++)
+            for (int dx = 0; dx < Width; dx++)
             {
-                for (int x = 0; x < Height; x++)
+                for (int dy = 0; dy < Height; dy++)
                 {
-                    normalRect[y, x] = new Point(oneCorner.X + y, oneCorner.Y + x);
+                    normalRect[dx, dy] = new Point(oneCorner.X + dx, oneCorner.Y + dy);
                 }
             }
 
@@ -363,21 +362,21 @@ namespace VelleRia
             int height = normalRect.GetLength(1);
             float[,] floatNormalRect = new float[width, height];
             float sumTemp = 0;
-            for (int y = 0; y < width; y++)
+            for (int dx = 0; dx < width; dx++)
             {
-                for (int x = 0; x < height; x++)
+                for (int dy = 0; dy < height; dy++)
                 {
-                    floatNormalRect[y, x] = irAnalyze.PointToTemp(juBingIndex,(int)(normalRect[y, x].X/tempzoomX), (int)(normalRect[y, x].Y/tempzoomY));
-                    sumTemp += floatNormalRect[y, x];
-                    if (floatNormalRect[y, x] < MinTemp)
+                    floatNormalRect[dx, dy] = irAnalyze.PointToTemp(juBingIndex,(int)(normalRect[dx, dy].X/tempzoomX), (int)(normalRect[dx, dy].Y/tempzoomY));
+                    sumTemp += floatNormalRect[dx, dy];
+                    if (floatNormalRect[dx, dy] < MinTemp)
                     {
-                        MinTemp = floatNormalRect[y, x];
-                        MinPoint = normalRect[y, x];
+                        MinTemp = floatNormalRect[dx, dy];
+                        MinPoint = normalRect[dx, dy];
                     }
-                    if (floatNormalRect[y, x] > MaxTemp)
+                    if (floatNormalRect[dx, dy] > MaxTemp)
                     {
-                        MaxTemp = floatNormalRect[y, x];
-                        MaxPoint = normalRect[y, x];
+                        MaxTemp = floatNormalRect[dx, dy];
+                        MaxPoint = normalRect[dx, dy];
                     }
                 }
             }
