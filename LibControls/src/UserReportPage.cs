@@ -541,8 +541,6 @@ namespace LibControls
 
 		private CButtonEx cButtonEx_chageLogin;
 
-		private UserReportPage.TextChangeEvents n;
-
 		private Image imageURL;
 
 		private CTabControl tabControl;
