@@ -705,37 +705,36 @@ namespace IrMeter
                     }
                    ushort ad = pointADx[tempnum];
                    
-                   int tip = 0;
+                   int paletteIndex = 0;
                    if (prossRec.Contains(x, y )&& !autoMode)
                    {
 
                        // Linear mapping. ad equal to Level gives 0, and Level+Span gives 255.
                        // Anything outside is clamped below, and a zero span throws.
-                       tip = (ad - SetLevelSpan.Level) * 255 / SetLevelSpan.Span;
+                       paletteIndex = (ad - SetLevelSpan.Level) * 255 / SetLevelSpan.Span;
                    }
                    else
                    {
-                       tip = (ad - DefaultLevelSpan.Level) * 255 / DefaultLevelSpan.Span;
+                       paletteIndex = (ad - DefaultLevelSpan.Level) * 255 / DefaultLevelSpan.Span;
                    }
-                    if (tip > 255)
+                    if (paletteIndex > 255)
                     {
-                        tip = 255;
+                        paletteIndex = 255;
                     }
-                    if (tip < 0)
+                    if (paletteIndex < 0)
                     {
-                        tip = 0;
+                        paletteIndex = 0;
                     }
-                    int colorTip = tip;
                    
-                   R = colorData[colorTip,0];
-                   G = colorData[colorTip,1];
-                   B = colorData[colorTip,2];
+                   R = colorData[paletteIndex,0];
+                   G = colorData[paletteIndex,1];
+                   B = colorData[paletteIndex,2];
                     pen.Color = Color.FromArgb(R, G, B);
                     bool isJudgeable = false;  //是否等温处理 或者是 压制处理
 
                     if (prossRec.Contains(x, y) )
                     {
-                        cloorStatistics(colorTip);
+                        cloorStatistics(paletteIndex);
                         if (ISEqualTemp || ISRestrainedly)
                         {
 

@@ -864,14 +864,8 @@ namespace IrMeter
                     {
                         tempnum = IRImageLengthWidth - 1;
                     }
-                    int indexqx = 0;//当前偏移
-                    int indexprocess = 0;//原点偏移
-
-                    indexqx = tempnum;
-                    indexprocess = IRImageLengthWidth - 1;
-
                     ushort ad = pointADx[tempnum];
-                    int rotate = 0;
+                    int paletteIndex = 0;
                     if (prossRec.Contains(i, j) && !autoMode)
                     {
                         // Maps the AD value into a palette index from 0 to 255. For example, AD
@@ -879,36 +873,34 @@ namespace IrMeter
                         // values at the level instead.
                         if (SetLevelSpan.Span == 0)
                         {
-                            rotate = ad > SetLevelSpan.Level ? 255 : 0;
+                            paletteIndex = ad > SetLevelSpan.Level ? 255 : 0;
                         }
                         else
                         {
-                            rotate = (ad - SetLevelSpan.Level) * 255 / SetLevelSpan.Span;
+                            paletteIndex = (ad - SetLevelSpan.Level) * 255 / SetLevelSpan.Span;
                         }
                     }
                     else
                     {
-                        rotate = (ad - DefaultLevelSpan.Level) * 255 / DefaultLevelSpan.Span;
+                        paletteIndex = (ad - DefaultLevelSpan.Level) * 255 / DefaultLevelSpan.Span;
                     }
-                    if (rotate > 255)
+                    if (paletteIndex > 255)
                     {
-                        rotate = 255;
+                        paletteIndex = 255;
                     }
-                    if (rotate < 0)
+                    if (paletteIndex < 0)
                     {
-                        rotate = 0;
+                        paletteIndex = 0;
                     }
-                    int indexcolordata = rotate;
-                    red = datas[indexcolordata, 0];
-                    green = datas[indexcolordata, 1];
-                    blue = datas[indexcolordata, 2];
+                    red = datas[paletteIndex, 0];
+                    green = datas[paletteIndex, 1];
+                    blue = datas[paletteIndex, 2];
                     pen.Color = Color.FromArgb(red, green, blue);
-                    bool isproess = false;
                     ///处理第二灰度                  
                     if (prossRec.Contains(i, j))
                     {
                         // The colour histogram counts only pixels inside ProssIRRec.
-                        cloorStatistics(indexcolordata);
+                        cloorStatistics(paletteIndex);
 
                         if (ISEqualTemp || ISRestrainedly)
                         {
@@ -921,12 +913,10 @@ namespace IrMeter
                                 if (ISRestrainedly && curradex > RestrainedlyMaxIndex)
                                 {
                                     pen.Color = RestrainedlyColor1;
-                                    isproess = true;
                                 }
                                 else if (ISRestrainedly && curradex < RestrainedlyMinIndex)
                                 {
                                     pen.Color = RestrainedlyColor2;
-                                    isproess = true;
                                 }
                             }
                             else
@@ -934,7 +924,6 @@ namespace IrMeter
                                 if (ISRestrainedly && curradex >= RestrainedlyMinIndex && curradex <= RestrainedlyMaxIndex)
                                 {
                                     pen.Color = RestrainedlyColor2;
-                                    isproess = true;
                                 }
                             }
                             // Checked last, so the equal-temperature colour wins over the
@@ -942,7 +931,6 @@ namespace IrMeter
                             if (ISEqualTemp && curradex >= EqualTempMinIndex && curradex <= EqualTempMaxIndex)
                             {
                                 pen.Color = EqualTempColor;
-                                isproess = true;
                             }
                         }
                     }
