@@ -64,37 +64,37 @@ namespace VelleRia
                         }
                     }
 
-                    // reMin and reMax hold the spinners' outer limits, and oldMin and oldMax hold
-                    // the current values. All four are converted from the display scale to Celsius
-                    // before they reach the analyser.
-                    double reMin = 0, oldMin = 0, reMax = 0, oldMax = 0;
+                    // minLimit and maxLimit hold the spinners' outer limits, and minCelsius and
+                    // maxCelsius hold the current values. All four are converted from the display
+                    // scale to Celsius before they reach the analyser.
+                    double minLimit = 0, minCelsius = 0, maxLimit = 0, maxCelsius = 0;
                     // If _temperature matches none of these cases, all four values stay at 0 and a
                     // zero band is sent.
                     switch (_temperature)
                     {
                         case TemperatureEnum.Centigrade:
-                            reMin = (double)RestrainedlyMinTemp.Minimum;
-                            oldMin = (double)RestrainedlyMinTemp.Value;
-                            reMax = (double)RestrainedlyMaxTemp.Maximum;
-                            oldMax = (double)RestrainedlyMaxTemp.Value;
+                            minLimit = (double)RestrainedlyMinTemp.Minimum;
+                            minCelsius = (double)RestrainedlyMinTemp.Value;
+                            maxLimit = (double)RestrainedlyMaxTemp.Maximum;
+                            maxCelsius = (double)RestrainedlyMaxTemp.Value;
                             break;
                         //摄氏温度=（华氏温度-32）÷1.8
                         case TemperatureEnum.Fahrenheit:
                             // The Fahrenheit branch divides by the float 1.8f, which is promoted
                             // to double and so is not exactly 1.8. For example, 212 °F gives about
                             // 100 °C.
-                            reMin = ((double)RestrainedlyMinTemp.Minimum - 32) / 1.8f;
-                            oldMin = ((double)RestrainedlyMinTemp.Value - 32) / 1.8f;
-                            reMax = ((double)RestrainedlyMaxTemp.Maximum - 32) / 1.8f;
-                            oldMax = ((double)RestrainedlyMaxTemp.Value - 32) / 1.8f;
+                            minLimit = ((double)RestrainedlyMinTemp.Minimum - 32) / 1.8f;
+                            minCelsius = ((double)RestrainedlyMinTemp.Value - 32) / 1.8f;
+                            maxLimit = ((double)RestrainedlyMaxTemp.Maximum - 32) / 1.8f;
+                            maxCelsius = ((double)RestrainedlyMaxTemp.Value - 32) / 1.8f;
                             break;
                         //开氏温度转摄氏度 C = K-273.15
                         case TemperatureEnum.Kelvin:
                             // For example, 373.15 K gives 100 °C.
-                            reMin = (double)RestrainedlyMinTemp.Minimum - 273.15;
-                            oldMin = (double)RestrainedlyMinTemp.Value - 273.15;
-                            reMax = (double)RestrainedlyMaxTemp.Maximum - 273.15;
-                            oldMax = (double)RestrainedlyMaxTemp.Value - 273.15;
+                            minLimit = (double)RestrainedlyMinTemp.Minimum - 273.15;
+                            minCelsius = (double)RestrainedlyMinTemp.Value - 273.15;
+                            maxLimit = (double)RestrainedlyMaxTemp.Maximum - 273.15;
+                            maxCelsius = (double)RestrainedlyMaxTemp.Value - 273.15;
                             break;
                     }
 
@@ -105,17 +105,17 @@ namespace VelleRia
                         // sends one from the current min up to the upper limit. Every other index
                         // sends the exact current min and max. Nothing is sent while IrAnalyze is
                         // null.
-                        IrAnalyze.RestrainedlyProcess(jubing, RestrainedlyColor.SelectedItem, RestrainedlyColor.SelectedItem, oldMax, reMin);
+                        IrAnalyze.RestrainedlyProcess(jubing, RestrainedlyColor.SelectedItem, RestrainedlyColor.SelectedItem, maxCelsius, minLimit);
                     }
                     else if (cColorComboBox_dengwenRect2.SelectedIndex == 0 && IrAnalyze != null)
                     {
                         //温度条目
-                        IrAnalyze.RestrainedlyProcess(jubing, RestrainedlyColor.SelectedItem, RestrainedlyColor.SelectedItem, reMax, oldMin);
+                        IrAnalyze.RestrainedlyProcess(jubing, RestrainedlyColor.SelectedItem, RestrainedlyColor.SelectedItem, maxLimit, minCelsius);
                     }
                     else if (IrAnalyze != null)
                     {
                         //温差条目
-                        IrAnalyze.RestrainedlyProcess(jubing, RestrainedlyColor.SelectedItem, RestrainedlyColor.SelectedItem, oldMax, oldMin);
+                        IrAnalyze.RestrainedlyProcess(jubing, RestrainedlyColor.SelectedItem, RestrainedlyColor.SelectedItem, maxCelsius, minCelsius);
                     }
                     // The same colour is used for both colour arguments above and for all six
                     // colour bars, so the legend matches the image.
