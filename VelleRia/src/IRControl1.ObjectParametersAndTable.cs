@@ -36,37 +36,37 @@ namespace VelleRia
 				// display units chosen by the user.
 				irImageBox1.IrTemp = IrAnalyze;
 				IR160struct._IR_Para_Setup defaulIRParaSetup = IrAnalyze.DefaulIRParaSetup;
-				decimal num = (decimal)defaulIRParaSetup.Emiss;
-				decimal num2 = (decimal)defaulIRParaSetup.Env;
-				decimal num3 = (decimal)defaulIRParaSetup.Reflec;
+				decimal emiss = (decimal)defaulIRParaSetup.Emiss;
+				decimal envTemp = (decimal)defaulIRParaSetup.Env;
+				decimal reflecTemp = (decimal)defaulIRParaSetup.Reflec;
 				// The setup keeps humidity as a fraction and the control shows a percent, so 0.45
 				// is shown as 45.
-				decimal num4 = (decimal)(defaulIRParaSetup.Humid * 100f);
-				decimal num5 = (decimal)defaulIRParaSetup.Dist;
+				decimal humidPercent = (decimal)(defaulIRParaSetup.Humid * 100f);
+				decimal dist = (decimal)defaulIRParaSetup.Dist;
 				switch (_temperature)
 				{
 				case TemperatureEnum.Fahrenheit:
 					// Celsius to Fahrenheit: 25 becomes 25 * 1.8 + 32 = 77.
-					num2 = num2 * 1.8m + 32m;
-					num3 = num3 * 1.8m + 32m;
+					envTemp = envTemp * 1.8m + 32m;
+					reflecTemp = reflecTemp * 1.8m + 32m;
 					break;
 				case TemperatureEnum.Kelvin:
 					// Celsius to Kelvin: 25 becomes 298.15.
-					num2 += 273.15m;
-					num3 += 273.15m;
+					envTemp += 273.15m;
+					reflecTemp += 273.15m;
 					break;
 				}
 				// Emissivity and humidity have no unit choice and pass through unchanged.
 				if (_length == LengthEnum.Feet)
 				{
 					// Stored distance is in meters, so 2 m is shown as about 6.56 ft.
-					num5 *= 3.28084m;
+					dist *= 3.28084m;
 				}
-				numericUpDownEx5.Value = num;//辐射率
-				numericUpDownEx4.Value = num2;//环境温度
-				numericUpDownEx3.Value = num3;//反射温度
-				numericUpDownEx1.Value = num4;//相对湿度
-				numericUpDownEx2.Value = num5;//距离
+				numericUpDownEx5.Value = emiss;//辐射率
+				numericUpDownEx4.Value = envTemp;//环境温度
+				numericUpDownEx3.Value = reflecTemp;//反射温度
+				numericUpDownEx1.Value = humidPercent;//相对湿度
+				numericUpDownEx2.Value = dist;//距离
 				numericUpDownEx4.unitText = _temperatureUnit;
 				numericUpDownEx3.unitText = _temperatureUnit;
 				numericUpDownEx1.unitText = "%";
@@ -569,19 +569,19 @@ namespace VelleRia
 				return;
 			case ConvertControl.GlobalSettingPanel:
 			{
-				float num2 = (float)distNumeric.Value;
+				float shownDist = (float)distNumeric.Value;
 				// ConvertValue takes the new unit, the old unit and the shown value, so the number
 				// changes but the distance stays the same.
-				float num3 = ConvertValue(_length, _oldLength, num2);
-				distNumeric.Value = (decimal)num3;
+				float convertedDist = ConvertValue(_length, _oldLength, shownDist);
+				distNumeric.Value = (decimal)convertedDist;
 				distNumeric.unitText = _lengthUnit;
 				return;
 			}
 			case ConvertControl.LocalSettingPanel:
 			{
-				float num = (float)numericUpDownEx2.Value;
-				float num4 = ConvertValue(_length, _oldLength, num);
-				numericUpDownEx2.Value = (decimal)num4;
+				float shownObjectDist = (float)numericUpDownEx2.Value;
+				float convertedObjectDist = ConvertValue(_length, _oldLength, shownObjectDist);
+				numericUpDownEx2.Value = (decimal)convertedObjectDist;
 				numericUpDownEx2.unitText = _lengthUnit;
 				break;
 			}
