@@ -22,7 +22,7 @@ namespace LibControls
         /// <summary>
         /// Base folder for files read by Tupian, which looks in its "Text" subfolder.
         /// </summary>
-        private  static string abcsss = Application.StartupPath.ToString();
+        private  static string startupPath = Application.StartupPath;
         public List<ReportListStruct> ReportList = new List<ReportListStruct>();
 
 
@@ -687,7 +687,7 @@ namespace LibControls
         /// <returns></returns>
         private Image Tupian(string tupianName)
         {
-            string rel = Path.Combine(abcsss, "Text");
+            string rel = Path.Combine(startupPath, "Text");
             string url = Path.Combine(rel, tupianName);
             if (File.Exists(url))
             {

@@ -39,7 +39,7 @@ namespace VelleRia
         Color color1 = LibControls.CControlsStyle.color_Green;
         Color color2 = LibControls.CControlsStyle.color_Black;
 
-        string path = System.IO.Path.Combine(abcsss, "Text");
+        string path = System.IO.Path.Combine(startupPath, "Text");
 
         
         String VisualImageButtonName="";//判断当前选中用于处理可见光图像的按钮

@@ -255,6 +255,6 @@ namespace VelleRia
             return prorate;
         }
 
-        private static string abcsss = Application.StartupPath.ToString();
+        private static string startupPath = Application.StartupPath;
     }
 }

@@ -264,9 +264,9 @@ namespace VelleRia
             }
 
             #region 鼠标按键按下的情况。
-            // Everything below is the drag behaviour. It needs mode to be on and the left button
+            // Everything below is the drag behaviour. It needs analysisMode to be on and the left button
             // to be held.
-            if (this.mode)
+            if (this.analysisMode)
             {
                 if (e.Button == MouseButtons.Left)
                 {
@@ -506,7 +506,7 @@ namespace VelleRia
             flagMouseDown = false;
             endPoint = e.Location;
 
-            if (mode)
+            if (analysisMode)
             {
                 if (toolmode == curvetoolControl.CurveToolButtonStype.point)
                 {

@@ -179,8 +179,8 @@ namespace VelleRia
 				// console, so the image and mouse readout already drawn stay on screen.
 				try // 用try的原因：如果先打开了PCI文件，然后再打开IR文件，会有错误
 				{
-					// Measurement shapes are drawn only when mode is set.
-					if (mode)
+					// Measurement shapes are drawn only when analysisMode is set.
+					if (analysisMode)
 					{
 						Pen ZImgPen = new Pen(selcelcolor);
 
@@ -1219,7 +1219,7 @@ namespace VelleRia
 							g.DrawLine(new System.Drawing.Pen(System.Drawing.Brushes.White, 2), startCurvePoint, endCurvePoint);
 						}
 
-					}// if (mode)
+					}// if (analysisMode)
 				}
 				catch
 				{

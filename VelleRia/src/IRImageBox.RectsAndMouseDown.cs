@@ -591,7 +591,7 @@ namespace VelleRia
 					contectMenu.Visible = true;
 					contectMenu.Show(MousePosition);
 					contectMenu.IsOpen = false;
-				} else if (mode) {
+				} else if (analysisMode) {
 					//绘画状态
 					if (e.Button == MouseButtons.Right) {
 						flagRightMouseDown = true;

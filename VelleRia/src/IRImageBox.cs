@@ -15,7 +15,7 @@ namespace VelleRia
         private analysisToolButtons buttonState = analysisToolButtons.None;//记录工具按钮状态
         private string[] tempUnit = new string[] { "°C", "°F", "K" };
         private curvetoolControl.CurveToolButtonStype toolmode = curvetoolControl.CurveToolButtonStype.NULL;
-        private bool mode;
+        private bool analysisMode;
         private List<Point> chickpoint;
         #region 绘制操作
 
@@ -548,8 +548,8 @@ namespace VelleRia
         [DefaultValue(typeof(bool), ""), Description("是否使用处理模式")]
         public bool AnalysisMode
         {
-            get { return this.mode; }
-            set { mode = value; }
+            get { return this.analysisMode; }
+            set { analysisMode = value; }
         }
         #endregion
         #region"SetPoint"
