@@ -24,8 +24,8 @@ namespace VelleRia
 		string tempunit="°C";
         double tempDifference = 0.1;              //温差值
         public ColorPalette.Colordata irAdjustColorPalette=new ColorPalette.Colordata();
-		float X = 1;//當前窗體的寬度
-		float Y = 1;//當前窗體的高度
+		float designWidth = 1;//當前窗體的寬度
+		float designHeight = 1;//當前窗體的高度
         System.Drawing.Printing.PrintDocument printDoc_IRImage = new System.Drawing.Printing.PrintDocument();
         System.Windows.Forms.PrintDialog printDialog_IRImage = new System.Windows.Forms.PrintDialog();
 
@@ -56,8 +56,8 @@ namespace VelleRia
 			{
 				InitializeComponent();
                 // Must add this event
-                X = this.Width;
-                Y = this.Height;//获取当前的宽度
+                designWidth = this.Width;
+                designHeight = this.Height;//获取当前的宽度
                 this.Resize += new EventHandler(IRControl1_Resize);//窗体尺寸变化
 				
                 lastcheckbox = this.AutoCheckBoxAdjust;

@@ -452,12 +452,12 @@ namespace VelleRia
 
         private void IRControl1_Resize(object sender, EventArgs e)
         {
-            // The scale factors are computed only when X and Y are not 1. They are not applied to
-            // any control here.
-            if (X != 1 && Y != 1)
+            // The scale factors are computed only when designWidth and designHeight are not 1.
+            // They are not applied to any control here.
+            if (designWidth != 1 && designHeight != 1)
             {
-                float newx = (this.Width) / X;
-                float newy = (this.Height) / Y;
+                float newx = (this.Width) / designWidth;
+                float newy = (this.Height) / designHeight;
             }
         }
 
