@@ -145,8 +145,6 @@ namespace LibControls
         {
             base.OnPaint(e);
             Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
-            float aa = this.Width / 320;
-            float bb = this.Height / 240;
             e.Graphics.FillRectangle(new SolidBrush(System.Drawing.Color.FromArgb(250, 250, 250, 250)), rect);
             // The picture box is created invisible. Its image is drawn here at the box's location
             // and size, and dragging only changes that location.

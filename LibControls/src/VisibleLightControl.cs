@@ -88,7 +88,7 @@ namespace LibControls
         /// This is the total rotation passed to RotateImage. It starts at 0, moves by 0.1 per step
         /// and is set back to 0 on reset.
         /// </summary>
-        float rogationSize = 0f;
+        float rotationAngle = 0f;
        
         /// <summary>
         /// 图片框叠加选中改变的事件
@@ -271,7 +271,7 @@ ControlStyles.OptimizedDoubleBuffer, true);
                     // The raw image is shown first and then replaced with a copy rotated by the
                     // current total, so a new background keeps the rotation already chosen. A null
                     // background leaves the picture box empty.
-                    visibleImages_showImage.cPictureBox_image.Image = CControlsStyle.RotateImage(backImage, rogationSize);
+                    visibleImages_showImage.cPictureBox_image.Image = CControlsStyle.RotateImage(backImage, rotationAngle);
                 }
                 this.Invalidate(true);
             }
@@ -651,8 +651,8 @@ ControlStyles.OptimizedDoubleBuffer, true);
             visibleImages_showImage.cPictureBox_image.Size = new Size(640, 480);
             visibleImages_showImage.cPictureBox_image.Location = new Point((visibleImages_showImage.Width - 640) / 2, (visibleImages_showImage.Height - 480) / 2);
             cTarckBarVM1.Value = 128;
-            rogationSize = 0;
-            visibleImages_showImage.cPictureBox_image.Image = CControlsStyle.RotateImage(backImage, rogationSize);
+            rotationAngle = 0;
+            visibleImages_showImage.cPictureBox_image.Image = CControlsStyle.RotateImage(backImage, rotationAngle);
             visibleImages_showImage.Refresh();
         }
         /// <summary>
@@ -740,12 +740,12 @@ ControlStyles.OptimizedDoubleBuffer, true);
             // Each step changes the total by 0.1. Rotation is always rebuilt from backImage at the
             // total angle, never from the image already shown, so repeated steps do not resample
             // an already rotated picture.
-            rogationSize-=0.1f;
+            rotationAngle-=0.1f;
             // Size is captured before the image swap and written back after it, so a zoomed size
             // survives the rotation.
             int w = visibleImages_showImage.cPictureBox_image.Width;
             int h = visibleImages_showImage.cPictureBox_image.Height;
-            visibleImages_showImage.cPictureBox_image.Image = CControlsStyle.RotateImage(backImage, rogationSize);
+            visibleImages_showImage.cPictureBox_image.Image = CControlsStyle.RotateImage(backImage, rotationAngle);
 
             visibleImages_showImage.cPictureBox_image.Size = new Size(w, h);
             visibleImages_showImage.Refresh();
@@ -757,11 +757,11 @@ ControlStyles.OptimizedDoubleBuffer, true);
         private void rightRotation()
         {
             if (visibleImages_showImage.cPictureBox_image.Image == null) return;
-            rogationSize += 0.1f;
+            rotationAngle += 0.1f;
             int w = visibleImages_showImage.cPictureBox_image.Width;
             int h = visibleImages_showImage.cPictureBox_image.Height;
 
-            visibleImages_showImage.cPictureBox_image.Image = CControlsStyle.RotateImage(backImage, rogationSize);
+            visibleImages_showImage.cPictureBox_image.Image = CControlsStyle.RotateImage(backImage, rotationAngle);
             visibleImages_showImage.Refresh();
         }
 
