@@ -2845,8 +2845,8 @@ namespace VelleRia
             {
                 int thisTabPageIndex = GetTabPageIndexByCursorPos(e.Location);
 
-                bool flag1 = false;
-                bool flag2 = false;
+                bool groupChanged = false;
+                bool pageLeftGroup = false;
                 if (cTabControl1.OldFocusPage.isGrouped)
                 {
                     if (cTabControl1.GetCountOfGroupMemebers(cTabControl1.OldFocusPage.groupId) > 2)
@@ -2870,14 +2870,14 @@ namespace VelleRia
 
                                 cTabControl1.TabPagesList[thisTabPageIndex] = _tabPage;
 
-                                flag1 = true;
-                                flag2 = true;
+                                groupChanged = true;
+                                pageLeftGroup = true;
                             }
                             else if (cTabControl1.TabPagesList[thisTabPageIndex].isGrouped == true && cTabControl1.TabPagesList[thisTabPageIndex].groupId != cTabControl1.OldFocusPage.groupId)
                             {
                                 return;
                             }
-                            if (cTabControl1.TabPagesList[thisTabPageIndex].isGrouped == false && flag2 == false)
+                            if (cTabControl1.TabPagesList[thisTabPageIndex].isGrouped == false && pageLeftGroup == false)
                             {
                                 LibControls.tabPagesStruct _tabPage = cTabControl1.TabPagesList[thisTabPageIndex];
 
@@ -2888,12 +2888,12 @@ namespace VelleRia
 
                                 cTabControl1.TabPagesList[thisTabPageIndex] = _tabPage;
 
-                                flag1 = true;
+                                groupChanged = true;
                             }
                         }
                     }
 
-                    if (cTabControl1.GetCountOfGroupMemebers(cTabControl1.OldFocusPage.groupId) == 2 && flag2 == false)
+                    if (cTabControl1.GetCountOfGroupMemebers(cTabControl1.OldFocusPage.groupId) == 2 && pageLeftGroup == false)
                     {
                         if (thisTabPageIndex == cTabControl1.OldFocusPage.index)
                         {
@@ -2919,7 +2919,7 @@ namespace VelleRia
 
                             cTabControl1.OldFocusPage = _tabPageOld;
 
-                            flag1 = true;
+                            groupChanged = true;
                         }
                         if (cTabControl1.TabPagesList[thisTabPageIndex].isGrouped == false && cTabControl1.OldFocusPage.isGrouped == true)
                         {
@@ -2932,12 +2932,12 @@ namespace VelleRia
 
                             cTabControl1.TabPagesList[thisTabPageIndex] = _tabPage;
 
-                            flag1 = true;
+                            groupChanged = true;
                         }
                     }
                 }
 
-                if (cTabControl1.OldFocusPage.isGrouped == false && flag1 == false)
+                if (cTabControl1.OldFocusPage.isGrouped == false && groupChanged == false)
                 {
                     if (thisTabPageIndex == cTabControl1.OldFocusPage.index)
                     {
