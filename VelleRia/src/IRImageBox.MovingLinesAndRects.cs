@@ -91,16 +91,16 @@ namespace VelleRia
             Point MaxPointOfLine, MinPointOfLine;
             // 1. 获取局部参数
             // 2.1 缓存
-            IR160struct._IR_Para_Setup irTempTemp = irAnalyze.IRParaSetup;
+            IR160struct._IR_Para_Setup savedSetup = irAnalyze.IRParaSetup;
             // IRParaSetup is read into a local, edited and assigned back as a whole, since it is a
             // struct reached through a property.
-            IR160struct._IR_Para_Setup irTemp = irAnalyze.IRParaSetup;
-            irTemp.Env = MovingLine.envTemp;
-            irTemp.Emiss = MovingLine.emiss;
-            irTemp.Dist = MovingLine.dist;
-            irTemp.Reflec = MovingLine.reflecTemp;
-            irTemp.Humid = MovingLine.humid;
-            irAnalyze.IRParaSetup = irTemp;
+            IR160struct._IR_Para_Setup lineSetup = irAnalyze.IRParaSetup;
+            lineSetup.Env = MovingLine.envTemp;
+            lineSetup.Emiss = MovingLine.emiss;
+            lineSetup.Dist = MovingLine.dist;
+            lineSetup.Reflec = MovingLine.reflecTemp;
+            lineSetup.Humid = MovingLine.humid;
+            irAnalyze.IRParaSetup = lineSetup;
 
             // This call must come after the per-line settings are set and before the saved
             // settings are put back. Swapping these steps would measure the line with
@@ -108,7 +108,7 @@ namespace VelleRia
             GetTemperatureOfSingleLine(PItemList,
                 out MaxTemparatureInLine, out MinTempaetureInLine, out AverageTempInLine, out MaxPointOfLine, out MinPointOfLine);
             // 2.2 缓存
-            irAnalyze.IRParaSetup = irTempTemp;
+            irAnalyze.IRParaSetup = savedSetup;
 
             // The points and temperatures are written back together, so the drawn max/min markers
             // always match the sampled position.
@@ -131,7 +131,7 @@ namespace VelleRia
                 int x1 = lineList[selectedLineIndex].startPoint.X, y1 = lineList[selectedLineIndex].startPoint.Y, x2 = lineList[selectedLineIndex].endPoint.X, y2 = lineList[selectedLineIndex].endPoint.Y;
                 Point PStart = new Point(x1, y1);
                 Point PEnd = new Point(x2, y2);
-                List<Point> Temp = GetAllPointsOfSingleLine(PStart, PEnd);
+                List<Point> linePoints = GetAllPointsOfSingleLine(PStart, PEnd);
                 float MaxTemparature, MinTempaetureInLine, AverageTemp;
                 Point MaxPointOfLine, MinPointOfLine;
                 {
@@ -139,7 +139,7 @@ namespace VelleRia
                     // Sampling uses whatever parameters irAnalyze holds at this moment, while the
                     // stored per-line settings come from irTemp. The two are expected to be set to
                     // the same values by the caller.
-                    GetTemperatureOfSingleLine(Temp,
+                    GetTemperatureOfSingleLine(linePoints,
                         out MaxTemparature, out MinTempaetureInLine, out AverageTemp, out MaxPointOfLine, out MinPointOfLine);
                     LineStruct line = lineList[selectedLineIndex];
                     line.maxPoint.X = MaxPointOfLine.X;
@@ -237,11 +237,11 @@ namespace VelleRia
                         int x1 = lineList[i].startPoint.X, y1 = lineList[i].startPoint.Y, x2 = lineList[i].endPoint.X, y2 = lineList[i].endPoint.Y;
                         Point PStart = new Point(x1, y1);
                         Point PEnd = new Point(x2, y2);
-                        List<Point> Temp = GetAllPointsOfSingleLine(PStart, PEnd);
+                        List<Point> linePoints = GetAllPointsOfSingleLine(PStart, PEnd);
                         float MaxTemparature, MinTempaetureInLine, AverageTemp;
                         Point MaxPointOfLine, MinPointOfLine;
 
-                        GetTemperatureOfSingleLine(Temp,
+                        GetTemperatureOfSingleLine(linePoints,
                             out MaxTemparature, out MinTempaetureInLine, out AverageTemp, out MaxPointOfLine, out MinPointOfLine);
                        LineStruct line = lineList[i];
                         line.maxPoint.X = MaxPointOfLine.X;
