@@ -765,13 +765,13 @@ namespace VelleRia
                     float emiss = dotList[i].emiss;
                     float refl_tem = dotList[i].reflecTemp;
                     float env_tem = dotList[i].envTemp;
-                    float hilt = dotList[i].humid;
+                    float humid = dotList[i].humid;
                     float distence = dotList[i].dist;
 
                     // The stored values are converted into display units on local copies, so
                     // dotList itself keeps the base units.
                     NewConvertTemperatureBeforeDisplay(ref temp, ref emiss,
-                        ref refl_tem, ref env_tem, ref hilt, ref distence);
+                        ref refl_tem, ref env_tem, ref humid, ref distence);
 
                     // Row labels are numbered from 1, so the point at index 0 is shown as P1.
                     ListViewItem item1 = new ListViewItem("P" + (i + 1).ToString());
@@ -779,7 +779,7 @@ namespace VelleRia
                     item1.SubItems.Add(emiss + "");
                     item1.SubItems.Add(refl_tem + this._temperatureUnit);
                     item1.SubItems.Add(env_tem + this._temperatureUnit);
-                    item1.SubItems.Add(hilt + "%");
+                    item1.SubItems.Add(humid + "%");
                     item1.SubItems.Add(distence + this._lengthUnit);
 
                     listview.Items.Add(item1);

@@ -659,21 +659,21 @@ namespace VelleRia
             Point Minpoint = recObj1.MinPoint;
             // 2π/5 is 72 degrees; rotating the top spoke four times by it gives five spokes three
             // pixels long around the maximum point.
-            Double zoomAng = Math.PI * 2 / 5;
+            Double spokeAngle = Math.PI * 2 / 5;
             Maxpoint = new Point(Maxpoint.X * zoom, Maxpoint.Y * zoom);
             Minpoint = new Point(Minpoint.X * zoom, Minpoint.Y * zoom);
-            Point[] plus = new Point[5];
-            plus[0] = new Point(Maxpoint.X, Maxpoint.Y - 3);
-            plus[1] = this.GetRotatePoint(Maxpoint, plus[0], zoomAng * 1);
-            plus[2] = this.GetRotatePoint(Maxpoint, plus[0], zoomAng * 2);
-            plus[3] = this.GetRotatePoint(Maxpoint, plus[0], zoomAng * 3);
-            plus[4] = this.GetRotatePoint(Maxpoint, plus[0], zoomAng * 4);
+            Point[] spokeEnds = new Point[5];
+            spokeEnds[0] = new Point(Maxpoint.X, Maxpoint.Y - 3);
+            spokeEnds[1] = this.GetRotatePoint(Maxpoint, spokeEnds[0], spokeAngle * 1);
+            spokeEnds[2] = this.GetRotatePoint(Maxpoint, spokeEnds[0], spokeAngle * 2);
+            spokeEnds[3] = this.GetRotatePoint(Maxpoint, spokeEnds[0], spokeAngle * 3);
+            spokeEnds[4] = this.GetRotatePoint(Maxpoint, spokeEnds[0], spokeAngle * 4);
             pen.Color = Color.Navy; pen.Width = 1;
-            graph.DrawLine(pen, Maxpoint, plus[0]);
-            graph.DrawLine(pen, Maxpoint, plus[1]);
-            graph.DrawLine(pen, Maxpoint, plus[2]);
-            graph.DrawLine(pen, Maxpoint, plus[3]);
-            graph.DrawLine(pen, Maxpoint, plus[4]);
+            graph.DrawLine(pen, Maxpoint, spokeEnds[0]);
+            graph.DrawLine(pen, Maxpoint, spokeEnds[1]);
+            graph.DrawLine(pen, Maxpoint, spokeEnds[2]);
+            graph.DrawLine(pen, Maxpoint, spokeEnds[3]);
+            graph.DrawLine(pen, Maxpoint, spokeEnds[4]);
             string MaxString = "Max " + recObj1.MaxTemp.ToString("F1") + _temperatureUnit;
             // Text is measured with this.Font but drawn with the local 9-point Arial, so the
             // clamping uses the control font's size.
@@ -768,19 +768,19 @@ namespace VelleRia
                 case TemperatureEnum.C:
                     break;
             }
-            Double zoomAng = Math.PI * 2 / 5;
-            Point[] plus = new Point[5];
-            plus[0] = new Point(MaxPoint.X, MaxPoint.Y - 3);
-            plus[1] = this.GetRotatePoint(MaxPoint, plus[0], zoomAng * 1);
-            plus[2] = this.GetRotatePoint(MaxPoint, plus[0], zoomAng * 2);
-            plus[3] = this.GetRotatePoint(MaxPoint, plus[0], zoomAng * 3);
-            plus[4] = this.GetRotatePoint(MaxPoint, plus[0], zoomAng * 4);
+            Double spokeAngle = Math.PI * 2 / 5;
+            Point[] spokeEnds = new Point[5];
+            spokeEnds[0] = new Point(MaxPoint.X, MaxPoint.Y - 3);
+            spokeEnds[1] = this.GetRotatePoint(MaxPoint, spokeEnds[0], spokeAngle * 1);
+            spokeEnds[2] = this.GetRotatePoint(MaxPoint, spokeEnds[0], spokeAngle * 2);
+            spokeEnds[3] = this.GetRotatePoint(MaxPoint, spokeEnds[0], spokeAngle * 3);
+            spokeEnds[4] = this.GetRotatePoint(MaxPoint, spokeEnds[0], spokeAngle * 4);
             pen.Color = Color.Navy; pen.Width = 1;
-            graph.DrawLine(pen, MaxPoint, plus[0]);
-            graph.DrawLine(pen, MaxPoint, plus[1]);
-            graph.DrawLine(pen, MaxPoint, plus[2]);
-            graph.DrawLine(pen, MaxPoint, plus[3]);
-            graph.DrawLine(pen, MaxPoint, plus[4]);
+            graph.DrawLine(pen, MaxPoint, spokeEnds[0]);
+            graph.DrawLine(pen, MaxPoint, spokeEnds[1]);
+            graph.DrawLine(pen, MaxPoint, spokeEnds[2]);
+            graph.DrawLine(pen, MaxPoint, spokeEnds[3]);
+            graph.DrawLine(pen, MaxPoint, spokeEnds[4]);
             int width = imgSz.Width;
             int Height = imgSz.Height;
             string MaxString = "Max " + maxTemp.ToString("F1") + _temperatureUnit;
