@@ -1665,13 +1665,13 @@ namespace VelleRia
                     // Degrees per pixel. In the LowerThan modes the max input is set to the min
                     // value plus the drag distance in degrees, and the anchor moves to the pointer
                     // so each move adds only its own delta.
-                    double scal = (Double)(RestrainedlyMaxTemp.Maximum - RestrainedlyMinTemp.Minimum) / (double)drawStatisticsRectangle.Width;
+                    double degreesPerPixel = (Double)(RestrainedlyMaxTemp.Maximum - RestrainedlyMinTemp.Minimum) / (double)drawStatisticsRectangle.Width;
                     if ((denwenModel2 == DengWenSort.LowerThanEqual || denwenModel2 == DengWenSort.LowerThan) && MouseStatisticsRestrainedlyLeft)
                     {
                         decimal starttemp = RestrainedlyMinTemp.Value;
                         double start = (Double)starttemp;
                         double moveValue = e.X - moveModeStatisticsRestrainedlyPoint.X;
-                        double moveTempValue = moveValue * scal;
+                        double moveTempValue = moveValue * degreesPerPixel;
                         RestrainedlyMaxTemp.Text = ((Decimal)moveTempValue + starttemp).ToString();
                         moveModeStatisticsRestrainedlyPoint = e.Location;
                         this.Invalidate();
@@ -1683,9 +1683,9 @@ namespace VelleRia
                     if (RestrainedlyMinTemp != null && analyzeHead != null)
                     {
                         // Pixels per degree, the inverse of the factor above. A pixel x maps back
-                        // to a temperature as (x - left)/scal + Minimum. For example, with a 400
-                        // degree range over 500 px, x 300 with left 50 gives 200 + Minimum.
-                        double scal = (double)drawStatisticsRectangle.Width / (Double)(RestrainedlyMaxTemp.Maximum - RestrainedlyMinTemp.Minimum);
+                        // to a temperature as (x - left)/pixelsPerDegree + Minimum. For example,
+                        // with a 400 degree range over 500 px, x 300 with left 50 gives 200 + Minimum.
+                        double pixelsPerDegree = (double)drawStatisticsRectangle.Width / (Double)(RestrainedlyMaxTemp.Maximum - RestrainedlyMinTemp.Minimum);
                         if (MouseStatisticsRestrainedlyLeft)
                         {
                             int left = drawStatisticsRestrainedly.X;
@@ -1694,7 +1694,7 @@ namespace VelleRia
                             {
                                 left = drawStatisticsRectangle.X;
                             }
-                            double value = (Double)(left - drawStatisticsRectangle.X) / scal + (double)RestrainedlyMinTemp.Minimum;
+                            double value = (Double)(left - drawStatisticsRectangle.X) / pixelsPerDegree + (double)RestrainedlyMinTemp.Minimum;
                             // The lower edge is kept at least 0.1 degree below the upper value, so
                             // the band never inverts.
                             if (value > (Double)(RestrainedlyMaxTemp.Value - (Decimal)0.1))
@@ -1712,7 +1712,7 @@ namespace VelleRia
                                 right = drawStatisticsRectangle.Right;
                             }
                             drawStatisticsRestrainedly.Width = right - left;
-                            double endValue = (Double)(drawStatisticsRestrainedly.Right - drawStatisticsRectangle.X) / scal + (Double)RestrainedlyMinTemp.Minimum;
+                            double endValue = (Double)(drawStatisticsRestrainedly.Right - drawStatisticsRectangle.X) / pixelsPerDegree + (Double)RestrainedlyMinTemp.Minimum;
                             // The upper edge is likewise kept at least 0.1 degree above the lower
                             // value.
                             if (endValue < (Double)RestrainedlyMinTemp.Value + 0.1)
@@ -1737,7 +1737,7 @@ namespace VelleRia
                             {
                                 left = drawStatisticsRectangle.Right - drawStatisticsRestrainedly.Width;
                             }
-                            double value = (Double)(left - drawStatisticsRectangle.X) / scal + (Double)RestrainedlyMinTemp.Minimum;
+                            double value = (Double)(left - drawStatisticsRectangle.X) / pixelsPerDegree + (Double)RestrainedlyMinTemp.Minimum;
                             double value1 = value + (Double)(RestrainedlyMaxTemp.Value - RestrainedlyMinTemp.Value);
                             // Max is written before min. Writing min first could briefly exceed
                             // the old max while both inputs are updated.
@@ -2148,7 +2148,7 @@ namespace VelleRia
                 }
                 // Degrees per pixel, taken over the full input range. The drag delta times this
                 // factor sets the max input relative to the current min value.
-                double scal = (Double)(EqualTempMaxTemp.Maximum - EqualTempMinTemp.Minimum) / (double)drawStatisticsRectangle.Width;
+                double degreesPerPixel = (Double)(EqualTempMaxTemp.Maximum - EqualTempMinTemp.Minimum) / (double)drawStatisticsRectangle.Width;
                 double scal1 = (Double)(RestrainedlyMaxTemp.Maximum - RestrainedlyMinTemp.Minimum) / (double)drawStatisticsRectangle.Width;
                 //大于等于
                 if (denwenModel == DengWenSort.LowerThanEqual || denwenModel == DengWenSort.LowerThan)
@@ -2160,7 +2160,7 @@ namespace VelleRia
                         double start = (Double)starttemp;
 
                         double moveValue = e.X - moveModeStatisticsEqualTempPoint.X;
-                        double moveTempValue = moveValue * scal;
+                        double moveTempValue = moveValue * degreesPerPixel;
                         EqualTempMaxTemp.Text = ((Decimal)moveTempValue + starttemp).ToString();
                         moveModeStatisticsEqualTempPoint = e.Location;
                         this.Invalidate();
@@ -2178,7 +2178,7 @@ namespace VelleRia
             {
                 // The scale here is pixels per degree, derived from EqualTempMinTemp's own range.
                 // Both inputs are assumed to share that range.
-                double scal = (double)drawStatisticsRectangle.Width / (Double)(EqualTempMinTemp.Maximum - EqualTempMinTemp.Minimum);
+                double pixelsPerDegree = (double)drawStatisticsRectangle.Width / (Double)(EqualTempMinTemp.Maximum - EqualTempMinTemp.Minimum);
                 //这里是左边
                 if (MouseStatisticsEqualTempLeft)
                 {
@@ -2188,7 +2188,7 @@ namespace VelleRia
                     {
                         left = drawStatisticsRectangle.X;
                     }
-                    double value = (Double)(left - drawStatisticsRectangle.X) / scal + (Double)EqualTempMinTemp.Minimum;
+                    double value = (Double)(left - drawStatisticsRectangle.X) / pixelsPerDegree + (Double)EqualTempMinTemp.Minimum;
                     if (value > (Double)(EqualTempMaxTemp.Value - (Decimal)0.1))
                     {
                         value = (Double)(EqualTempMaxTemp.Value - (Decimal)0.1);
@@ -2206,7 +2206,7 @@ namespace VelleRia
                     // The band width is updated immediately, so the upper value computed below
                     // comes from the new right edge.
                     drawStatisticsEqualTemp.Width = right - left;
-                    double endValue = (Double)(drawStatisticsEqualTemp.Right - drawStatisticsRectangle.X) / scal + (Double)EqualTempMinTemp.Minimum;
+                    double endValue = (Double)(drawStatisticsEqualTemp.Right - drawStatisticsRectangle.X) / pixelsPerDegree + (Double)EqualTempMinTemp.Minimum;
                     if (endValue < (Double)EqualTempMinTemp.Value + 0.1)
                     {
                         endValue = (Double)EqualTempMinTemp.Value + 0.1d;
@@ -2226,7 +2226,7 @@ namespace VelleRia
                     {
                         left = drawStatisticsRectangle.Right - drawStatisticsEqualTemp.Width;
                     }
-                    double value = (Double)(left - drawStatisticsRectangle.X) / scal + (Double)EqualTempMinTemp.Minimum;
+                    double value = (Double)(left - drawStatisticsRectangle.X) / pixelsPerDegree + (Double)EqualTempMinTemp.Minimum;
                     double value1 = value + (Double)(EqualTempMaxTemp.Value - EqualTempMinTemp.Value);
                     EqualTempMaxTemp.Text = value1.ToString();
                     EqualTempMinTemp.Text = value.ToString();
@@ -2549,7 +2549,7 @@ namespace VelleRia
                 // This factor is pixels per degree of the equal-temperature input's range. Both
                 // bands use it. For example, a 400 degree range over 500 px gives 1.25 px per
                 // degree.
-                double scal = drawStatisticsRectangle.Width / (Double)(EqualTempMaxTemp.Maximum - EqualTempMaxTemp.Minimum);
+                double pixelsPerDegree = drawStatisticsRectangle.Width / (Double)(EqualTempMaxTemp.Maximum - EqualTempMaxTemp.Minimum);
                 if (mode1 == 1)
                 {
                     #region 等温
@@ -2580,8 +2580,8 @@ namespace VelleRia
                     double statistics1end = (Double)(endTemp);
                     //这里加入统计模式和换温模式两种模式下的颜色的区分
                     SolidBrush etherbrush = new SolidBrush(Color.FromArgb(64, EqualTempColor.R, EqualTempColor.G, EqualTempColor.B));
-                    int tempValue = (int)(scal * (statistics1start - (Double)minTemp) + drawStatisticsRectangle.Left);
-                    int width = (int)(scal * (statistics1end - statistics1start));
+                    int tempValue = (int)(pixelsPerDegree * (statistics1start - (Double)minTemp) + drawStatisticsRectangle.Left);
+                    int width = (int)(pixelsPerDegree * (statistics1end - statistics1start));
                     // Width and X are updated only when positive, so a non-positive result keeps
                     // the band from the previous paint. The band is then clipped to the plot
                     // rectangle.
@@ -2650,8 +2650,8 @@ namespace VelleRia
                     double statistics2end = (Double)(endTempSecond);
                     // The second band is placed with the first band's pixels-per-degree factor, so
                     // both inputs are assumed to share one range.
-                    int tempValueSecond = (int)(scal * (statistics2start - (Double)minTempSecond) + drawStatisticsRectangle.Left);
-                    int widthSecond = (int)(scal * (statistics2end - statistics2start));
+                    int tempValueSecond = (int)(pixelsPerDegree * (statistics2start - (Double)minTempSecond) + drawStatisticsRectangle.Left);
+                    int widthSecond = (int)(pixelsPerDegree * (statistics2end - statistics2start));
                     if (widthSecond > 0)
                     {
                         drawStatisticsRestrainedly.Width = widthSecond;
