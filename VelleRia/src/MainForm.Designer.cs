@@ -2840,7 +2840,10 @@ namespace VelleRia
         private void cTabControl1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             cTabControl1.Invalidate();
-            TransferDataToReportList(sender, e);
+            if (isInReportPage)
+            {
+                TransferDataToReportList(sender, e);
+            }
             if (isControlKeyDown)
             {
                 int thisTabPageIndex = GetTabPageIndexByCursorPos(e.Location);

@@ -192,6 +192,7 @@ public class MainFormTests : IrFileTest
         var sort = C<SortControl>("sortControl1");
         var irc = Page(0);
         sort.cButtonEx_two.PerformClick();
+        Mouse(Tabs, "Click", MouseButtons.Left, 20, 10); // a click on the tab strip keeps the page
         Assert.Equal(new object[] { PageStype.CurvePage, true, false }, new object[] { irc.PageMode, irc.Visible, Report(0).Visible });
         sort.cButtonEx_3.PerformClick();
         Assert.Equal(new object[] { PageStype.ReportPage, false, true }, new object[] { irc.PageMode, irc.Visible, Report(0).Visible });
