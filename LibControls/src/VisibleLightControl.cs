@@ -503,7 +503,7 @@ ControlStyles.OptimizedDoubleBuffer, true);
                 Graphics g2 = Graphics.FromImage(b3);
                 Point showPoint = this.visibleImages_showImage.getRectPoint();
                 Rectangle rec3 = new Rectangle(showPoint.X, this.visibleImages_showImage.getRectPoint().Y, 640,480);
-                g2.DrawImage(b, this.visibleImages_showImage.ClientRectangle, rec3, GraphicsUnit.Pixel);
+                g2.DrawImage(b, new Rectangle(0, 0, 640, 480), rec3, GraphicsUnit.Pixel);
 
                 // A new in-memory bitmap has no file format of its own, so Save with only a path
                 // writes PNG.
@@ -762,6 +762,7 @@ ControlStyles.OptimizedDoubleBuffer, true);
             int h = visibleImages_showImage.cPictureBox_image.Height;
 
             visibleImages_showImage.cPictureBox_image.Image = CControlsStyle.RotateImage(backImage, rotationAngle);
+            visibleImages_showImage.cPictureBox_image.Size = new Size(w, h);
             visibleImages_showImage.Refresh();
         }
 

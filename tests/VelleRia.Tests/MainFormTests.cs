@@ -390,6 +390,16 @@ public class MainFormTests : IrFileTest
             var control = F<VisibleLightControl>(window, "visibleLightControl1");
             Assert.Equal(new object[] { visible, infrared }, new object[] { control.BackImage, control.MainImage });
             Assert.True(new Rectangle(Point.Empty, window.ClientSize).Contains(control.Bounds));
+            // Save keeps 640 x 480 of the shown picture pixel for pixel, also from a larger window.
+            window.Size += new Size(160, 120);
+            using (Graphics g = Graphics.FromImage(infrared)) for (int y = 0; y < 48; y += 8) g.FillRectangle(Brushes.Red, 0, y, 64, 4);
+            var shown = control.visibleImages_showImage;
+            string png = Path.Combine(tmp, "v.png");
+            Dialogs(() => F<Button>(control, "buttonUser_Save").PerformClick(), Files(png));
+            Point at = shown.getRectPoint();
+            using (Bitmap saved = new Bitmap(png), drawn = Draw(shown))
+                for (int y = 0; y < 480; y += 5)
+                    Assert.Equal(drawn.GetPixel(at.X + 320, at.Y + y), saved.GetPixel(320, y));
             Call(window, "pictureBox1_Click", null, EventArgs.Empty);
             Assert.False(window.Visible || window.IsDisposed);
         }
