@@ -26,11 +26,11 @@ namespace VelleRia
                 // 只有图片长于显示区时才允许拖动
                 if (this.Height > this.Parent.Height)
                 {
-                    // The new position is the location saved at mouse-down plus how far the cursor
-                    // has moved since then. For example, an old top of -40 and a cursor 15 pixels
-                    // lower than at press gives a new top of -25.
-                    int x = this.moveDownPoint_old.X + (e.X - this.moveDownPoint.X);
-                    int y = this.moveDownPoint_old.Y + (e.Y - this.moveDownPoint.Y);
+                    // The mouse position is relative to this control, which moves with it, so the
+                    // control is moved until the grab point is back under the cursor. For example,
+                    // a top of -40 and a cursor 15 pixels below the grab point gives a new top of -25.
+                    int x = this.Left + (e.X - this.moveDownPoint.X);
+                    int y = this.Top + (e.Y - this.moveDownPoint.Y);
                     // The control is moved and repainted only when its position actually changes,
                     // which avoids a redraw on every mouse event while the cursor is still.
                     if (x != this.Left || y != this.Top)

@@ -261,6 +261,14 @@ public class AnalysisPanelTests : IrFileTest
         Assert.True(Box.Height > Box.Parent.Height);
         Dots(10);
         Assert.Equal("20.6°C", Cell(0, 1));
+        // A drag with the all-point tool pans: the grab point stays under the cursor, 10 px a move.
+        F<Button>(Tools, "buttonUser_all").PerformClick();
+        Point start = Box.Location;
+        Mouse(Box, "Down", MouseButtons.Left, 50, 50);
+        Mouse(Box, "Move", MouseButtons.Left, 60, 55);
+        Mouse(Box, "Move", MouseButtons.Left, 60, 55);
+        Assert.Equal(start + new Size(20, 10), Box.Location);
+        Mouse(Box, "Up", MouseButtons.Left, 60, 55);
         F<Button>(Tools, "ButtonZoomOut").PerformClick();
         Assert.Equal(before + new Size(180, 180), Box.Size);
     }
