@@ -228,11 +228,10 @@ namespace VelleRia
             if (flagMouseDown_visualImageBox && (e.Button == MouseButtons.Left))
             {
                 Point location = VisualImageBox.Location;
-                // Moves the box by how far the mouse has travelled since the last move event.
+                // The mouse position is relative to the box, which moves with it, so the press
+                // point stays the reference: the box follows until the point is back under the
+                // mouse.
                 VisualImageBox.Location = new Point(location.X + (e.X - oldMovingPoint_visualImageBox.X), location.Y + (e.Y - oldMovingPoint_visualImageBox.Y));
-                // Storing the current point makes the next move add only the new distance, not the
-                // total distance from the press.
-                oldMovingPoint_visualImageBox = e.Location;
             }
         }
         /// <summary>
