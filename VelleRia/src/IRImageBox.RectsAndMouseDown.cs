@@ -566,13 +566,10 @@ namespace VelleRia
 		{
 			base.OnMouseDown(e);
 			// When the image is taller than its parent and the all-point tool is active, a left
-			// press only records the grab offset and the control position for panning. No drawing
-			// takes place.
+			// press only records the grab offset for panning. No drawing takes place.
 			if (this.Height > this.Parent.Height && e.Button == MouseButtons.Left && toolmode == curvetoolControl.CurveToolButtonStype.all_point) {
 				this.moveDownPoint.X = e.X;
 				this.moveDownPoint.Y = e.Y;
-				this.moveDownPoint_old.X = this.Left;
-				this.moveDownPoint_old.Y = this.Top;
 			} else {
 				if (e.Button == MouseButtons.Left) {
 					mouseTemp = "";

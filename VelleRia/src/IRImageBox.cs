@@ -39,7 +39,6 @@ namespace VelleRia
         private int selectedLineIndex = -1;
         private Point selectedLinePoint = new Point();
         private Point moveDownPoint = new Point();
-        private Point moveDownPoint_old = new Point();
         private string mouseTemp = "";
         private AdjustLineEnum selectedLineTerminal = AdjustLineEnum.none;
         private CurrentLineStruct currentLine;
